@@ -37,6 +37,17 @@ namespace ObsaNo
         /// AUTO_POWER_OFF_60 
         /// </summary>
         public const byte AUTO_POWER_OFF_60 = 60;
+        /// <summary>
+        /// 自動電源OFF時間（分）
+        /// </summary>
+        public enum POWER_OFF_TIME : uint
+        {
+            OFF = AUTO_POWER_OFF_NONE,
+            MIN_10 = AUTO_POWER_OFF_10,
+            MIN_30 = AUTO_POWER_OFF_30,
+            MIN_60 = AUTO_POWER_OFF_60
+        }
+
 
         /// <summary>
         ///  自動電源OFF設定

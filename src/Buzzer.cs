@@ -28,6 +28,15 @@ namespace ObsaNo
         /// BUZZER_ON
         /// </summary>
         public const UInt32 BUZZER_ON = (UInt32)1;
+        /// <summary>
+        /// ブザー状態
+        /// </summary>
+        public enum BUZZER_STATE : uint
+        {
+            BUZZER_STATE_OFF = BUZZER_OFF,
+            BUZZER_STATE_ON = BUZZER_ON
+        }
+
 
         /// <summary>
         /// ブザー設定

@@ -69,6 +69,12 @@ namespace ObsaNo
 
         public string SearchPortName()
         {
+            // OBSANO_PORT names the port to open (e.g. a pty); the WMI search is then skipped.
+            PortName = Environment.GetEnvironmentVariable("OBSANO_PORT");
+            if (PortName != null)
+            {
+                return PortName;
+            }
 
             // Lists serial ports through WMI and returns the first one whose VID and PID match.
             ManagementClass mc = new ManagementClass("Win32_SerialPort");

@@ -28,11 +28,11 @@ namespace ObsaNo
         /// <summary>
         /// サンプルの値を表示するラベルテーブル
         /// </summary>
-        private Label[] DataList_Sample = new Label[(int)MesDataBase.COLOR_TYPE_BC10.Size];
+        private Label[] DataList_Sample = new Label[(int)MesDataBase.COLOR_TYPE_BC10.LAST];
         /// <summary>
         /// サンプル状態情報表示するラベルテーブル
         /// </summary>
-        private Label[] DataList_Wrng = new Label[(int)MesDataBase.COLOR_TYPE_BC10.Size];
+        private Label[] DataList_Wrng = new Label[(int)MesDataBase.COLOR_TYPE_BC10.LAST];
 
         /// <summary>
         /// コンストラクタ
@@ -61,10 +61,10 @@ namespace ObsaNo
         /// <returns>テーブル作成の成否</returns>
         public virtual bool AddSampleListCol()
         {
-            DataGridViewTextBoxColumn[] temp_col = new DataGridViewTextBoxColumn[(int)MesDataBase.COLOR_TYPE_BC10.Size];
+            DataGridViewTextBoxColumn[] temp_col = new DataGridViewTextBoxColumn[(int)MesDataBase.COLOR_TYPE_BC10.LAST];
             // Lab_b is the last column and is made wide with large right padding so it fills the
             // remaining grid width. The other columns use a fixed width of 86 scaled pixels.
-            for (MesDataBase.COLOR_TYPE_BC10 i_col = MesDataBase.COLOR_TYPE_BC10.BCU; i_col < MesDataBase.COLOR_TYPE_BC10.Size; ++i_col)
+            for (MesDataBase.COLOR_TYPE_BC10 i_col = MesDataBase.COLOR_TYPE_BC10.BCU; i_col < MesDataBase.COLOR_TYPE_BC10.LAST; ++i_col)
             {
                 temp_col[(int)i_col] = new DataGridViewTextBoxColumn();
                 temp_col[(int)i_col].HeaderText = SampleListInfo[(int)i_col, 0];

@@ -19,11 +19,11 @@ namespace ObsaNo
         public override bool AddSampleListCol()
         {
             // There is one extra slot after the BC-10 colour columns for the legacy-mode column.
-            DataGridViewTextBoxColumn[] temp_col = new DataGridViewTextBoxColumn[(int)MesDataBase.COLOR_TYPE_BC10.Size + 1];
+            DataGridViewTextBoxColumn[] temp_col = new DataGridViewTextBoxColumn[(int)MesDataBase.COLOR_TYPE_BC10.LAST + 1];
             int i_col;
             // Every colour column gets the same width here, unlike the base class, which widens
             // Lab_b; the extra legacy column takes up the remaining width.
-            for (i_col = 0; i_col < (int)MesDataBase.COLOR_TYPE_BC10.Size; ++i_col)
+            for (i_col = 0; i_col < (int)MesDataBase.COLOR_TYPE_BC10.LAST; ++i_col)
             {
                 temp_col[i_col] = new DataGridViewTextBoxColumn();
                 temp_col[i_col].HeaderText = DataListCtrlBC10.SampleListInfo[i_col, 0];

@@ -412,7 +412,7 @@ namespace ObsaNo
             DateTime dt = view_data_ctrl_cr10.TargetViewData[TRowIndex].TargetDateTime;
             main_form.Lbl_DataList_TargetTime.Text = dt.Year.ToString("0000") + "/" + dt.Month.ToString("00") + "/" + dt.Day.ToString("00") + " " + dt.Hour.ToString("00") + ":" + dt.Minute.ToString("00") + ":" + dt.Second.ToString("00");
 
-            main_form.Lbl_DataList_Target_ColorMode.Text = MesDataBase.ColorModeStr[(byte)view_data_ctrl_cr10.TargetViewData[TRowIndex].TargetColorMode];
+            main_form.Lbl_DataList_Target_ColorMode.Text = MesDataBase.ColorModeStr[view_data_ctrl_cr10.TargetViewData[TRowIndex].TargetColorMode];
 
             // The counter shows the row position, so "3/10" means the third of ten targets.
             main_form.Lbl_DataList_TargetTimes.Text = (TRowIndex + 1).ToString() + "/" + main_form.Dgv_TargetList.Rows.Count.ToString();
@@ -628,7 +628,7 @@ namespace ObsaNo
                         dgv_cell_style_data.Padding = new Padding(0, 0, main_form.CalcScaleWidth(20), 0);
 
                         // ΔE* ～ ΔH*のデータ色変更
-                        for (MesDataBase.COLOR_TYPE_DELTA_CR10 i = MesDataBase.COLOR_TYPE_DELTA_CR10.dELabCH_dE; i < MesDataBase.COLOR_TYPE_DELTA_CR10.Max; i++)
+                        for (MesDataBase.COLOR_TYPE_DELTA_CR10 i = MesDataBase.COLOR_TYPE_DELTA_CR10.dELabCH_dE; i < MesDataBase.COLOR_TYPE_DELTA_CR10.LAST; i++)
                         {
                             // Only out-of-tolerance values get the highlight style. All other
                             // cells keep the column template style set in AddSampleListCol.
@@ -719,7 +719,7 @@ namespace ObsaNo
 
             // Each delta kind indexes the label arrays by its enum value, so the arrays must stay
             // in dE, dL, da, db, dC, dH order.
-            for (MesDataBase.COLOR_TYPE_DELTA_CR10 color_type_delta = MesDataBase.COLOR_TYPE_DELTA_CR10.dELabCH_dE; color_type_delta < MesDataBase.COLOR_TYPE_DELTA_CR10.Max; color_type_delta++)
+            for (MesDataBase.COLOR_TYPE_DELTA_CR10 color_type_delta = MesDataBase.COLOR_TYPE_DELTA_CR10.dELabCH_dE; color_type_delta < MesDataBase.COLOR_TYPE_DELTA_CR10.LAST; color_type_delta++)
             {
                 // 色空間に応じて表示を切り替える
                 if ((view_data_ctrl_cr10.TargetViewData[TRowIndex].SampleViewData[SRowIndex].ColorMode == ViewDataCtrlCR10.ColorMode.LCHaB) &&
@@ -848,7 +848,7 @@ namespace ObsaNo
                     break;
             }
 
-            main_form.Lbl_DataList_ColorMode.Text = MesDataBase.ColorModeStr[(byte)view_data_ctrl_cr10.TargetViewData[TRowIndex].SampleViewData[SRowIndex].ColorMode];
+            main_form.Lbl_DataList_ColorMode.Text = MesDataBase.ColorModeStr[view_data_ctrl_cr10.TargetViewData[TRowIndex].SampleViewData[SRowIndex].ColorMode];
 
             // Shows the sample's position as "k/n" among the rows in the sample grid.
             main_form.Lbl_DataList_SampleTimes.Text = (main_form.Dgv_SampleList.Rows[SRowIndex].Index + 1).ToString() + "/" + main_form.Dgv_SampleList.Rows.Count.ToString();

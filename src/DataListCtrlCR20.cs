@@ -138,7 +138,7 @@ namespace ObsaNo
             DataGridViewTextBoxColumn[] cols = new DataGridViewTextBoxColumn[33];
 
             //列[0~32]まで作成
-            for (MesDataBase.COLOR_TYPE_CR20 index = MesDataBase.COLOR_TYPE_CR20.Lab_L; index < MesDataBase.COLOR_TYPE_CR20.TOTAL; index++ )
+            for (MesDataBase.COLOR_TYPE_CR20 index = MesDataBase.COLOR_TYPE_CR20.Lab_L; index < MesDataBase.COLOR_TYPE_CR20.LAST; index++ )
             {
                 cols[(int)index] = new DataGridViewTextBoxColumn();
 
@@ -266,7 +266,7 @@ namespace ObsaNo
             main_form.Dgv_SampleList.Columns.AddRange(cols);
 
             //ヘッダテキストのアライメント設定
-            for (MesDataBase.COLOR_TYPE_CR20 index = MesDataBase.COLOR_TYPE_CR20.Lab_L; index < MesDataBase.COLOR_TYPE_CR20.TOTAL; index++)
+            for (MesDataBase.COLOR_TYPE_CR20 index = MesDataBase.COLOR_TYPE_CR20.Lab_L; index < MesDataBase.COLOR_TYPE_CR20.LAST; index++)
             {
                 switch (index)
                 {
@@ -314,7 +314,7 @@ namespace ObsaNo
                 dp_idx = 2;
                 // MainForm.uiPattern is an exclusive upper bound. Only patterns below it get
                 // moved; any other class columns keep their default positions.
-                while (ui_pattern < MainForm.uiPattern)
+                while ((int)ui_pattern < MainForm.uiPattern)
                 {
                     color_index = UICtrl.PatternToColorClassType[ui_pattern];
                     main_form.Dgv_SampleList.Columns[ColorTypeToSampleListName[color_index]].DisplayIndex = dp_idx;
@@ -886,7 +886,7 @@ namespace ObsaNo
 			}
 
             //UI
-            for (UserIndex.PATTERN index = UserIndex.PATTERN.PTN_1; index < MainForm.uiPattern; index++)
+            for (UserIndex.PATTERN index = UserIndex.PATTERN.PTN_1; (int)index < MainForm.uiPattern; index++)
             {
                 if (main_form.uiCtrl.viewDataUiCtrl.GetDataWrngUI(TRowIndex, SRowIndex, index) == MesDataBase.WrngType.NG)
                 {

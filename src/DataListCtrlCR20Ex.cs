@@ -126,10 +126,10 @@ namespace ObsaNo
 
 
             COLOR_MODE color_mode;
-            // This walks every colour mode from Lab to DELTA_EP_100_20_10 and fills only those
+            // This walks every colour mode from Lab to WTY and fills only those
             // whose variation bits are all present in main_form.Variation. Each mode fills three
             // labels at consecutive colour types, base, +1 and +2.
-            for (color_mode = COLOR_MODE.Lab; color_mode <= COLOR_MODE.DELTA_EP_100_20_10; color_mode++)
+            for (color_mode = COLOR_MODE.Lab; color_mode <= COLOR_MODE.WTY; color_mode++)
             {
                 Identification.VARIATION variation = MesDataBase.ColorModeToVri[color_mode];
                 if ((main_form.Variation & variation) == variation)
@@ -150,7 +150,7 @@ namespace ObsaNo
             {
                 main_form.Lbl_DataList_CCS_DataBase.Text = main_form.ccsCtrl.viewDataCcsCtrl.GetDBNameCCS(TRowIndex, SRowIndex);
                 MesDataBase.CCS element;
-                for (element = MesDataBase.CCS.BEST; element < MesDataBase.CCS.Size; element++)
+                for (element = MesDataBase.CCS.BEST; element < MesDataBase.CCS.LAST; element++)
                 {
 
                     (main_form.LabelDataSample[COLOR_MODE.CCS][(int)element]).Text = main_form.ccsCtrl.viewDataCcsCtrl.GetSampleDataCCS(TRowIndex, SRowIndex, element);

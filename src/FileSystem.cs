@@ -138,7 +138,7 @@ new Dictionary<CSV_COLOR_MODE, Identification.VARIATION>(){
         { CSV_COLOR_MODE.YI,  Identification.VARIATION.VAR_WI_TINT_YI },
         { CSV_COLOR_MODE.UI,  Identification.VARIATION.VAR_USER_INDEX },
         { CSV_COLOR_MODE.CCS, Identification.VARIATION.VAR_CCS },
-        { CSV_COLOR_MODE.BCU_Lab, Identification.VARIATION.VAR_BCU_LAB },
+        { CSV_COLOR_MODE.BCU_Lab, Identification.VARIATION.VAR_BCU },
         { CSV_COLOR_MODE.BCU, Identification.VARIATION.VAR_BCU },
         { CSV_COLOR_MODE.NONE,Identification.VARIATION.VAR_NONE }
     };

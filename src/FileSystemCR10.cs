@@ -1,14 +1,6 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using RalrerenLibCr10;
-using RalrerenCrxDevice;
-using CmnDef_CR10;
-using CmnDef_CR10.HeadInfo;
-using Models;
-using CmnDef_CR10.ColorData;
-using testToBeDeleted;
-using DevIF;
 
 namespace ObsaNo
 {

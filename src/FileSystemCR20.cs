@@ -2,8 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 
-using IoFile;
-using UserIndex;
+using static ObsaNo.UserIndex;
 
 namespace ObsaNo
 {
@@ -179,9 +178,9 @@ namespace ObsaNo
 
             //パス名生成(シリアル/年月日)
             FolderWriteNameCreate(ref fs_path, PC_path, data_time, 0);
-            // Only PATH_ERR stops the write; any other result from FolderWrite lets the file name
+            // Only IO_FILE_FOLDER_NG stops the write; any other result from FolderWrite lets the file name
             // be built.
-            if (io_file.FolderWrite(fs_path) == (byte)FILE_SYS_ERR_TYPE.PATH_ERR)
+            if (io_file.FolderWrite(fs_path) == IoFile.IO_FILE_FOLDER_NG)
             {
                 return false;
             }
@@ -415,9 +414,9 @@ namespace ObsaNo
             }
 
             //測定値出力
-            for (CSV_COLOR_MODE i = CSV_COLOR_MODE.Lab; i <= CSV_COLOR_MODE.xyz; i++)
+            for (CSV_COLOR_MODE i = CSV_COLOR_MODE.Lab; i <= CSV_COLOR_MODE.YI; i++)
             {
-                // The loop walks every enum value from Lab to xyz, so each one needs an entry in
+                // The loop walks every enum value from Lab to YI, so each one needs an entry in
                 // these lookup tables. A row is written only when all bits of its variation are
                 // set.
                 Identification.VARIATION cm_vri_tmp = FileSystem.CsvColorModeToVri[i];

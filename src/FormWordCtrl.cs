@@ -1099,10 +1099,10 @@ namespace ObsaNo
                         // gives "     Auto". The leading spaces are part of the layout and must be
                         // kept in every language.
                         obj[i].Text = FrontChar[(CONTROL_TYPE)i] + LangMsg[(int)type_connect[(CONTROL_TYPE)i], (int)main_form.LangInfo] + BackChar[(CONTROL_TYPE)i];
-                        if (main_form.LangInfo == CommonDef.LANG_TYPE.LANG_ZH)
+                        if (main_form.LangInfo == CommonDef.LANG_TYPE.LANG_CH)
                         {
                             // A new Font is built so the face changes while the control's current
-                            // size and style are kept. The Chinese face is used only for LANG_ZH.
+                            // size and style are kept. The Chinese face is used only for LANG_CH.
                             obj[i].Font = new Font("Microsoft YaHei", obj[i].Font.Size, obj[i].Font.Style);
                         }
                         else

@@ -1,4 +1,3 @@
-using IxnovanAppClass;
 
 namespace ObsaNo
 {

@@ -6,7 +6,7 @@ using System.Threading;
 using System.IO;
 using System.IO.Ports;
 using System.Text;
-using CRX_;
+using CRX_ = ObsaNo;
 
 
 namespace ObsaNo

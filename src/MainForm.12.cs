@@ -708,7 +708,7 @@ namespace ObsaNo
 
             if (!commInst.SendReceiveProcess(lang, packetAnser))
             {
-                this.popupMsgInst.SettingErrMsg(this.commInst.CommunicationErrMsg);
+                this.popupMsgInst.SettingErrMsg(commInst.CommunicationErrMsg);
                 return;
             }
 
@@ -743,7 +743,7 @@ namespace ObsaNo
 
             if (!commInst.SendReceiveProcess(lang, packetAnser))
             {
-                this.popupMsgInst.SettingErrMsg(this.commInst.CommunicationErrMsg);
+                this.popupMsgInst.SettingErrMsg(commInst.CommunicationErrMsg);
                 return;
             }
 
@@ -776,7 +776,7 @@ namespace ObsaNo
 
             if (!commInst.SendReceiveProcess(lang, packetAnser))
             {
-                this.popupMsgInst.SettingErrMsg(this.commInst.CommunicationErrMsg);
+                this.popupMsgInst.SettingErrMsg(commInst.CommunicationErrMsg);
                 return;
             }
 
@@ -852,7 +852,7 @@ namespace ObsaNo
 
             if (!commInst.SendReceiveProcess(legacyMode, packetAnser))
             {
-                this.popupMsgInst.SettingErrMsg(this.commInst.CommunicationErrMsg);
+                this.popupMsgInst.SettingErrMsg(commInst.CommunicationErrMsg);
                 return;
             }
 
@@ -884,7 +884,7 @@ namespace ObsaNo
 
             if (!commInst.SendReceiveProcess(legacyMode, packetAnser))
             {
-                this.popupMsgInst.SettingErrMsg(this.commInst.CommunicationErrMsg);
+                this.popupMsgInst.SettingErrMsg(commInst.CommunicationErrMsg);
                 return;
             }
 
@@ -951,7 +951,7 @@ namespace ObsaNo
 
             if (!commInst.SendReceiveProcess(buzzer, packetAnser))
             {
-                this.popupMsgInst.SettingErrMsg(this.commInst.CommunicationErrMsg);
+                this.popupMsgInst.SettingErrMsg(commInst.CommunicationErrMsg);
                 return;
             }
             
@@ -979,7 +979,7 @@ namespace ObsaNo
 
             if (!commInst.SendReceiveProcess(buzzer, packetAnser))
             {
-                this.popupMsgInst.SettingErrMsg(this.commInst.CommunicationErrMsg);
+                this.popupMsgInst.SettingErrMsg(commInst.CommunicationErrMsg);
                 return;
             }
             
@@ -1045,7 +1045,7 @@ namespace ObsaNo
 
             if (!commInst.SendReceiveProcess(led, packetAnser))
             {
-                this.popupMsgInst.SettingErrMsg(this.commInst.CommunicationErrMsg);
+                this.popupMsgInst.SettingErrMsg(commInst.CommunicationErrMsg);
                 return;
             }
             
@@ -1075,7 +1075,7 @@ namespace ObsaNo
 
             if (!commInst.SendReceiveProcess(led, packetAnser))
             {
-                this.popupMsgInst.SettingErrMsg(this.commInst.CommunicationErrMsg);
+                this.popupMsgInst.SettingErrMsg(commInst.CommunicationErrMsg);
                 return;
             }
             
@@ -1105,7 +1105,7 @@ namespace ObsaNo
 
             if (!commInst.SendReceiveProcess(led, packetAnser))
             {
-                this.popupMsgInst.SettingErrMsg(this.commInst.CommunicationErrMsg);
+                this.popupMsgInst.SettingErrMsg(commInst.CommunicationErrMsg);
                 return;
             }
             
@@ -1178,7 +1178,7 @@ namespace ObsaNo
 
             if (!commInst.SendReceiveProcess(autoPowerOff, packetAnser))
             {
-                this.popupMsgInst.SettingErrMsg(this.commInst.CommunicationErrMsg);
+                this.popupMsgInst.SettingErrMsg(commInst.CommunicationErrMsg);
                 return;
             }
             
@@ -1211,7 +1211,7 @@ namespace ObsaNo
 
             if (!commInst.SendReceiveProcess(autoPowerOff, packetAnser))
             {
-                this.popupMsgInst.SettingErrMsg(this.commInst.CommunicationErrMsg);
+                this.popupMsgInst.SettingErrMsg(commInst.CommunicationErrMsg);
                 return;
             }
             
@@ -1243,7 +1243,7 @@ namespace ObsaNo
 
             if (!commInst.SendReceiveProcess(autoPowerOff, packetAnser))
             {
-                this.popupMsgInst.SettingErrMsg(this.commInst.CommunicationErrMsg);
+                this.popupMsgInst.SettingErrMsg(commInst.CommunicationErrMsg);
                 return;
             }
             
@@ -1275,7 +1275,7 @@ namespace ObsaNo
 
             if (!commInst.SendReceiveProcess(autoPowerOff, packetAnser))
             {
-                this.popupMsgInst.SettingErrMsg(this.commInst.CommunicationErrMsg);
+                this.popupMsgInst.SettingErrMsg(commInst.CommunicationErrMsg);
                 return;
             }
             
@@ -1350,7 +1350,7 @@ namespace ObsaNo
 
                 if (!commInst.SendReceiveProcess(clock, packetAnser))
                 {
-                    this.popupMsgInst.SettingErrMsg(this.commInst.CommunicationErrMsg);
+                    this.popupMsgInst.SettingErrMsg(commInst.CommunicationErrMsg);
                     return;
                 }
                 // 成功

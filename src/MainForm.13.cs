@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing.Text;
 
-using CsvFile;
 
 namespace ObsaNo
 {
@@ -36,6 +35,17 @@ namespace ObsaNo
             Title, Pos1, Pos2, Pos3,
             WrngPos1, WrngPos2, WrngPos3, LAST
         };
+        /// <summary>
+        /// 標準表色系の表示行（UIの5行は別）
+        /// </summary>
+        public enum DATA
+        {
+            Lab, LCh, Yxy, XYZ, HVC, WTY, MAX
+        };
+        /// <summary>
+        /// CCS表示行数（BEST / SECOND）
+        /// </summary>
+        public const int CCS_DATA_LABEL_MAX = 2;
         public enum UPDATE_TYPE
         {
             START,
@@ -43,7 +53,8 @@ namespace ObsaNo
             TARGET_SAVE,
             TARGET_DELETE,
             SAMPLE_DELETE,
-            ALL_DELETE
+            ALL_DELETE,
+            NONE
         };
 
         public enum DELETE_TYPE

@@ -371,7 +371,7 @@ namespace ObsaNo
         /// </summary>
         private bool displayMesStanderdColorCR20()
         {
-            Label[,] Lbl_SampleMes = new Label[6, (int)COLOR_POS_ITEM.NUM];
+            Label[,] Lbl_SampleMes = new Label[6, (int)COLOR_POS_ITEM.LAST];
 
             int count = 0;
 
@@ -422,7 +422,7 @@ namespace ObsaNo
                 {
                     // Every slot up to NUM is dereferenced, so each row below count must have all
                     // slots filled; the mode loop guarantees this for rows 0 to count-1.
-                    for (int j = 0; j < (int)COLOR_POS_ITEM.NUM; j++)
+                    for (int j = 0; j < (int)COLOR_POS_ITEM.LAST; j++)
                     {
                         Lbl_SampleMes[i, j].Left  = this.CalcScaleWidth((i * (sampleXsize + spaceXsize) + this.topMesXpoint));
                         switch ((COLOR_POS_ITEM)j)
@@ -454,7 +454,7 @@ namespace ObsaNo
             
                 for (int i = 0; i < count; i++)
                 {
-                    for (int j = 0; j < (int)COLOR_POS_ITEM.NUM; j++)
+                    for (int j = 0; j < (int)COLOR_POS_ITEM.LAST; j++)
                     {
                         Lbl_SampleMes[i, j].Left = this.CalcScaleWidth((i * (sampleXsize + spaceXsize) + this.topMesXpoint));
                     }
@@ -465,7 +465,7 @@ namespace ObsaNo
 
                 for (int i = 0; i < count; i++)
                 {
-                    for (int j = 0; j < (int)COLOR_POS_ITEM.NUM; j++)
+                    for (int j = 0; j < (int)COLOR_POS_ITEM.LAST; j++)
                     {
                         Lbl_SampleMes[i, j].Left  = this.CalcScaleWidth((i * (sampleXsize + spaceXsize) + this.topMesXpoint));
                         switch ((COLOR_POS_ITEM)j)
@@ -492,7 +492,7 @@ namespace ObsaNo
         /// </summary>
         private bool displayMesUI()
         {
-            Label[,] Lbl_SampleMesUI = new Label[5, (int)COLOR_POS_ITEM.NUM];
+            Label[,] Lbl_SampleMesUI = new Label[5, (int)COLOR_POS_ITEM.LAST];
             for(int i = 0; i < 5; i++)
             {
                 Lbl_SampleMesUI[i, (int)COLOR_POS_ITEM.Title] = LabelMesTitle_UI[i];
@@ -502,14 +502,14 @@ namespace ObsaNo
 
             // uiPattern sets how many rows are in use; rows from that index up to 4 are hidden. A
             // value of 5 or more hides none.
-            for (int i = this.uiPattern; i < 5; i++)
+            for (int i = uiPattern; i < 5; i++)
             {
                 Lbl_SampleMesUI[i,(int)COLOR_POS_ITEM.Title].Visible = false;
                 Lbl_SampleMesUI[i,(int)COLOR_POS_ITEM.Pos1].Visible = false;
                 Lbl_SampleMesUI[i,(int)COLOR_POS_ITEM.WrngPos1].Visible = false;
             }
 
-            switch (this.uiPattern)
+            switch (uiPattern)
             {
                 case 4:
 
@@ -525,7 +525,7 @@ namespace ObsaNo
                     // Titles take half the row height: 53 / 2 = 26 by integer division, and 42 / 2
                     // = 21 in the five-row case.
                     int sampleSizeWstandar1 = sampleSizeWstandar2 / 2;
-                    for (int i = 0; i < this.uiPattern; i++){
+                    for (int i = 0; i < uiPattern; i++){
                         Lbl_SampleMesUI[i,(int)COLOR_POS_ITEM.Title].Height = this.CalcScaleHeight(sampleSizeWstandar1);
                         Lbl_SampleMesUI[i,(int)COLOR_POS_ITEM.Pos1].Height  = this.CalcScaleHeight(sampleSizeWstandar2);
                         Lbl_SampleMesUI[i,(int)COLOR_POS_ITEM.Title].Top    = this.CalcScaleHeight(addMesYsize);
@@ -550,7 +550,7 @@ namespace ObsaNo
 
                     int addMesYsize1_2 = this.titleMesYsize + spaceSizeWstandar1_2;
                     int sampleSizeWstandar1_1 = sampleSizeWstandar2_2 / 2;
-                    for (int i = 0; i < this.uiPattern; i++){
+                    for (int i = 0; i < uiPattern; i++){
                         Lbl_SampleMesUI[i,(int)COLOR_POS_ITEM.Title].Height = this.CalcScaleHeight(sampleSizeWstandar1_1);
                         Lbl_SampleMesUI[i,(int)COLOR_POS_ITEM.Pos1].Height  = this.CalcScaleHeight(sampleSizeWstandar2_2);
                         Lbl_SampleMesUI[i,(int)COLOR_POS_ITEM.Title].Top    = this.CalcScaleHeight(addMesYsize1_2);

@@ -934,6 +934,11 @@ namespace ObsaNo
             return false;
         }
 
+        public NAND_ERR_TYPE UpdateDataList(UPDATE_TYPE update_type)
+        {
+            return UpdateDataList(update_type, 0, 0);
+        }
+
         public NAND_ERR_TYPE UpdateDataList(UPDATE_TYPE update_type, int TRowIndex, int SRowIndex)
         {
             // nand init error

@@ -118,7 +118,7 @@ namespace ObsaNo
 			cmd.GetSetInfo(false);
 			cmd.SetOption(type);
 			PacketDataControl rcv = new PacketDataControl();
-			if (!this.commInst.SendReceiveProcess(cmd, rcv))
+			if (!commInst.SendReceiveProcess(cmd, rcv))
 			{
 				// A device that does not support this command counts as success, but startNotify
 				// stays false, so callers cannot tell the notify was sent.
@@ -139,7 +139,7 @@ namespace ObsaNo
 			TalvoVio talvoVio = new TalvoVio();
 			cmd.SetOption(talvoVio.GetMajorVer(), talvoVio.GetMinorVer(), talvoVio.GetFreeVer());
 			PacketDataControl rcv = new PacketDataControl();
-			if (!this.commInst.SendReceiveProcess(cmd, rcv))
+			if (!commInst.SendReceiveProcess(cmd, rcv))
 			{
 				// As in StartAppNotify, an unsupported command is accepted without setting
 				// startNotify.
@@ -163,7 +163,7 @@ namespace ObsaNo
 			cmd.GetSetInfo(true);
 			cmd.SetOption(type);
 			PacketDataControl rcv = new PacketDataControl();
-			if (!this.commInst.SendReceiveProcess(cmd, rcv))
+			if (!commInst.SendReceiveProcess(cmd, rcv))
 			{
 				return false;
 			}
@@ -175,7 +175,7 @@ namespace ObsaNo
 			MeasuringInfo get = new MeasuringInfo();
 			get.GetSetInfo(false);
 			PacketDataControl rcv = new PacketDataControl();
-			if (!this.commInst.SendReceiveProcess(get, rcv))
+			if (!commInst.SendReceiveProcess(get, rcv))
 			{
 				return false;
 			}
@@ -480,27 +480,27 @@ namespace ObsaNo
 				// (patterns 4 and 5), CCS, then the variation modes.
 				for (COLOR_MODE color_MODE = COLOR_MODE.Lab; color_MODE <= COLOR_MODE.CCS; color_MODE += 1)
 				{
-					Identification.VARIATION variation = this.MesDataBase.ColorModeToVri[color_MODE];
+					Identification.VARIATION variation = MesDataBase.ColorModeToVri[color_MODE];
 					if ((this.Variation & variation) == variation)
 					{
-						this.comboBox_CR20ColorSpectra.Items.Add(this.MesDataBase.ColorModeStr[color_MODE]);
+						this.comboBox_CR20ColorSpectra.Items.Add(MesDataBase.ColorModeStr[color_MODE]);
 					}
 				}
 				if (this.IsCCS)
 				{
-					this.comboBox_CR20ColorSpectra.Items.Insert(0, this.MesDataBase.ColorModeStr[COLOR_MODE.CCS]);
+					this.comboBox_CR20ColorSpectra.Items.Insert(0, MesDataBase.ColorModeStr[COLOR_MODE.CCS]);
 				}
 				if (this.IsUserIndex)
 				{
-					int num2 = this.uiPattern;
+					int num2 = uiPattern;
 					if (num2 != 4 && num2 != 5)
 					{
-						this.comboBox_CR20ColorSpectra.Items.Insert(0, this.MesDataBase.ColorModeStr[COLOR_MODE.UI]);
+						this.comboBox_CR20ColorSpectra.Items.Insert(0, MesDataBase.ColorModeStr[COLOR_MODE.UI]);
 					}
 					else
 					{
-						this.comboBox_CR20ColorSpectra.Items.Insert(0, this.MesDataBase.ColorModeStr[COLOR_MODE.UI_2]);
-						this.comboBox_CR20ColorSpectra.Items.Insert(0, this.MesDataBase.ColorModeStr[COLOR_MODE.UI]);
+						this.comboBox_CR20ColorSpectra.Items.Insert(0, MesDataBase.ColorModeStr[COLOR_MODE.UI_2]);
+						this.comboBox_CR20ColorSpectra.Items.Insert(0, MesDataBase.ColorModeStr[COLOR_MODE.UI]);
 					}
 				}
 				if (this.comboBox_CR20ColorSpectra.Items.Count <= 0)
@@ -511,7 +511,7 @@ namespace ObsaNo
 				{
 					// If the current mode's text is not in the list, the first entry is selected,
 					// so the selection always falls within the list once it has items.
-					int num3 = this.comboBox_CR20ColorSpectra.FindStringExact(this.MesDataBase.ColorModeStr[this.ColorMode]);
+					int num3 = this.comboBox_CR20ColorSpectra.FindStringExact(MesDataBase.ColorModeStr[this.ColorMode]);
 					if (num3 >= 0)
 					{
 						this.comboBox_CR20ColorSpectra.SelectedIndex = num3;
@@ -650,9 +650,9 @@ namespace ObsaNo
 			Graphics graphics = this.Tab_Control.CreateGraphics();
 			// A language change forces one full repaint. The backup value makes later calls skip
 			// it.
-			if (MainForm.LangInfo_bkup != (int)MainForm.LangInfo)
+			if (this.LangInfo_bkup != (int)this.LangInfo)
 			{
-				MainForm.LangInfo_bkup = (int)MainForm.LangInfo;
+				this.LangInfo_bkup = (int)this.LangInfo;
 				this.Tab_Control.Refresh();
 			}
 			if (selected)
@@ -667,15 +667,15 @@ namespace ObsaNo
 							// image list holds one icon per language for each base. A tab whose
 							// name has no entry is drawn without an icon, because the lookup
 							// throws and the exception is ignored.
-							b = this.tabOnImageList[this.Tab_Control.TabPages[i].Name];
+							b = tabOnImageList[this.Tab_Control.TabPages[i].Name];
 						}
 						else
 						{
-							b = this.tabOffImageList[this.Tab_Control.TabPages[i].Name];
+							b = tabOffImageList[this.Tab_Control.TabPages[i].Name];
 						}
 						// X positions come from tabPosX by tab index, so that array must have an
 						// entry for every tab page.
-						this.ImageList_Tab.Draw(graphics, new Point(this.tabPosX[i], 0), b + (int)MainForm.LangInfo);
+						this.ImageList_Tab.Draw(graphics, new Point(tabPosX[i], 0), b + (int)this.LangInfo);
 					}
 					catch
 					{
@@ -686,7 +686,7 @@ namespace ObsaNo
 			{
 				try
 				{
-					this.ImageList_Tab.Draw(graphics, new Point(this.tabPosX[tab_index], 0), this.tabOffImageList[this.Tab_Control.TabPages[tab_index].Name] + (int)MainForm.LangInfo);
+					this.ImageList_Tab.Draw(graphics, new Point(tabPosX[tab_index], 0), tabOffImageList[this.Tab_Control.TabPages[tab_index].Name] + (int)this.LangInfo);
 				}
 				catch
 				{
@@ -708,7 +708,7 @@ namespace ObsaNo
 		{
 			if (this.btnMeasure.Enabled)
 			{
-				switch (MainForm.LangInfo)
+				switch (this.LangInfo)
 				{
 				case CommonDef.LANG_TYPE.LANG_JP:
 					this.btnMeasure.Image = Resources._9C5X_Measure_Button_J;
@@ -723,7 +723,7 @@ namespace ObsaNo
 			}
 			else
 			{
-				switch (MainForm.LangInfo)
+				switch (this.LangInfo)
 				{
 				case CommonDef.LANG_TYPE.LANG_JP:
 					this.btnMeasure.Image = Resources._9C5X_Measure_Button_on_J;
@@ -748,7 +748,7 @@ namespace ObsaNo
 		{
 			if (this.btnMesCal.Enabled)
 			{
-				switch (MainForm.LangInfo)
+				switch (this.LangInfo)
 				{
 				case CommonDef.LANG_TYPE.LANG_JP:
 					this.btnMesCal.Image = Resources._9C5X_WhiteCal_Button_J;
@@ -763,7 +763,7 @@ namespace ObsaNo
 			}
 			else
 			{
-				switch (MainForm.LangInfo)
+				switch (this.LangInfo)
 				{
 				case CommonDef.LANG_TYPE.LANG_JP:
 					this.btnMesCal.Image = Resources._9C5X_WhiteCal_Button_on_J;
@@ -791,7 +791,7 @@ namespace ObsaNo
 				MeasuringInfo measuringInfo = new MeasuringInfo();
 				measuringInfo.GetSetInfo(false);
 				PacketDataControl packetDataControl = new PacketDataControl();
-				if (!this.commInst.SendReceiveProcess(measuringInfo, packetDataControl))
+				if (!commInst.SendReceiveProcess(measuringInfo, packetDataControl))
 				{
 					this.bgw_MachineCheck.CancelAsync();
 					this.bgw_MachineCheck.ReportProgress(1, packetDataControl);

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports; // シリアルポートの情報を取るため
 using System.Management;
-using ObsaNo.Other;
 
 namespace ObsaNo
 {

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Threading;
-using UserIndex;
-using CcsInfo;
-using NetCore;
+using static ObsaNo.UserIndex;
 using System.ComponentModel;
 using System.Drawing;
 

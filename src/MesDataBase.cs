@@ -119,7 +119,7 @@ namespace ObsaNo
       {COLOR_MODE.WTY            , Identification.VARIATION.VAR_WI_TINT_YI            },
       {COLOR_MODE.UI             , Identification.VARIATION.VAR_USER_INDEX            },
       {COLOR_MODE.CCS            , Identification.VARIATION.VAR_CCS                   },
-      {COLOR_MODE.BCU_Lab        , Identification.VARIATION.VAR_CHROMA_METER_MODE     },
+      {COLOR_MODE.BCU_Lab        , Identification.VARIATION.VAR_BCU                   },
       {COLOR_MODE.BCU            , Identification.VARIATION.VAR_BCU                   },
       {COLOR_MODE.UI_2           , Identification.VARIATION.VAR_USER_INDEX            },
       {COLOR_MODE.NONE           , Identification.VARIATION.VAR_NONE                  },

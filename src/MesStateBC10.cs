@@ -4,16 +4,9 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 
-using ObsaNo.Log;
-using ObsaNo.Communication;
 using ObsaNo.Properties;
-using ObsaNo.Common;
-using ObsaNo.Identification;
-using ObsaNo.Measure;
-using ObsaNo.Calibration;
-using ObsaNo.MesDataBase;
-using ObsaNo.MemoryMapping;
-using ObsaNo.External;
+using static ObsaNo.Identification;
+using static ObsaNo.MesDataBase;
 
 namespace ObsaNo
 {

@@ -1,4 +1,3 @@
-using IxnovanAppClass;
 using System;
 using System.Collections.Generic;
 

@@ -120,7 +120,7 @@ namespace ObsaNo
         /// <param name="icon">アイコン属性</param>
         /// <param name="msg">外部メッセージ</param>
         /// <returns>ダイアログ属性</returns>
-        public DialogResult poupMsg(msgType msg_type, MessageBoxButtons buttons, MessageBoxIcon icon, string msg)
+        public DialogResult poupMsg(msgType msg_type, MessageBoxButtons buttons, MessageBoxIcon icon, string msg = "")
         {
             DialogResult dlgRet = DialogResult.None;
 
@@ -154,7 +154,7 @@ namespace ObsaNo
         /// </summary>
         /// <param name="msg">外部文字</param>
         /// <returns>ボタン属性</returns>
-        public DialogResult RequestErrMsg(string msg)
+        public DialogResult RequestErrMsg(string msg = "")
         {
             DialogResult dlgRet = DialogResult.None;
             dlgRet = MessageBox.Show(WordsList.Msg[main_form.LangInfo][msgType.DATA_REQUEST_ERR], TalvoVio.GetAppName(), MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -108,6 +108,25 @@ namespace ObsaNo
             BLUE    = 2,
             ORANGE  = 3
         }
+        /// <summary>
+        /// トリガー表示のブザー種別（TriggerDispData.buzz）
+        /// </summary>
+        public static class SOUND_TYPE
+        {
+            public const UInt32 NONE_SOUND = (UInt32)TRIGGER_BUZZ.NONE;
+            public const UInt32 OK_SOUND = (UInt32)TRIGGER_BUZZ.SHORT_1;
+            public const UInt32 NG_SOUND = (UInt32)TRIGGER_BUZZ.SHORT_3;
+        }
+
+        /// <summary>
+        /// トリガー表示のLED種別（TriggerDispData.led）
+        /// </summary>
+        public static class SIGN_TYPE
+        {
+            public const UInt32 NONE_SIGN = (UInt32)TRIGGER_LED.NONE;
+            public const UInt32 NG_SIGN = (UInt32)TRIGGER_LED.ORANGE;
+        }
+
 
         /// <summary>
         /// Holds one display request. Not every layout uses every member: title4/5, data5 and wrng5

@@ -1,4 +1,3 @@
-using MeasureCtrl;
 using System;
 using System.Collections.Generic;
 using System.Text;

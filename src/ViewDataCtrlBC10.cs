@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using IxnovanAppClass;
-using MesDataBase;
 using System.Management;
 
 namespace ObsaNo

@@ -46,6 +46,17 @@ namespace ObsaNo
             TOLERANCE_ENABLE_OK,
             TOLERANCE_ENABLE_NG,
         }
+        /// <summary>
+        /// 文字列データサイズ（8バイト単位のスロット）
+        /// </summary>
+        private const int STR_SIZE = 8;
+        /// <summary>
+        /// 色差表示モード
+        /// </summary>
+        public static class ColorMode
+        {
+            public const COLOR_MODE LCHaB = COLOR_MODE.LCh;
+        }
         // =============================================================================================
         // 
         // 表示データクラス
@@ -68,19 +79,19 @@ namespace ObsaNo
             try
             {
                 // Lab L*
-                TargetViewData[TRowIndex].TargetData[(int)COLOR_TYPE_CR10.COLOR_TYPE_LabL_CR10]
+                TargetViewData[TRowIndex].TargetData[(int)COLOR_TYPE_CR10.LabCh_L]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 0, 8).TrimEnd('\0');
                 // Lab a*
-                TargetViewData[TRowIndex].TargetData[(int)COLOR_TYPE_CR10.COLOR_TYPE_Laba_CR10]
+                TargetViewData[TRowIndex].TargetData[(int)COLOR_TYPE_CR10.LabCh_a]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 8, 8).TrimEnd('\0');
                 // Lab b*
-                TargetViewData[TRowIndex].TargetData[(int)COLOR_TYPE_CR10.COLOR_TYPE_Labb_CR10]
+                TargetViewData[TRowIndex].TargetData[(int)COLOR_TYPE_CR10.LabCh_b]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 16, 8).TrimEnd('\0');
-                // Yxy Y
-                TargetViewData[TRowIndex].TargetData[(int)COLOR_TYPE_CR10.COLOR_TYPE_YxyY_CR10]
+                // LCh C
+                TargetViewData[TRowIndex].TargetData[(int)COLOR_TYPE_CR10.LabCh_C]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 24, 8).TrimEnd('\0');
-                // Yxy x
-                TargetViewData[TRowIndex].TargetData[(int)COLOR_TYPE_CR10.COLOR_TYPE_Yxyx_CR10]
+                // LCh h
+                TargetViewData[TRowIndex].TargetData[(int)COLOR_TYPE_CR10.LabCh_h]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 32, 8).TrimEnd('\0');
                 // マスク
                 TargetViewData[TRowIndex].TargetMaskID = (MaskID.MASK_ID)BitConverter.ToUInt32(receive_data, 148);
@@ -125,17 +136,17 @@ namespace ObsaNo
             {
                 // ASCII decoding turns bytes above 0x7F into '?', and TrimEnd removes only
                 // trailing NULs, so leading padding stays in the string.
-                TargetViewData[TRowIndex].SampleViewData[SRowIndex].DiffData[(int)COLOR_TYPE_DELTA_CR10.COLOR_TYPE_dL_CR10]
+                TargetViewData[TRowIndex].SampleViewData[SRowIndex].DiffData[(int)COLOR_TYPE_DELTA_CR10.dELabCH_dE]
                     = System.Text.Encoding.ASCII.GetString(receive_data, (STR_SIZE) * 5, 8).TrimEnd('\0');
-                TargetViewData[TRowIndex].SampleViewData[SRowIndex].DiffData[(int)COLOR_TYPE_DELTA_CR10.COLOR_TYPE_dC_CR10]
+                TargetViewData[TRowIndex].SampleViewData[SRowIndex].DiffData[(int)COLOR_TYPE_DELTA_CR10.dELabCH_dL]
                     = System.Text.Encoding.ASCII.GetString(receive_data, (STR_SIZE) * 7, 8).TrimEnd('\0');
-                TargetViewData[TRowIndex].SampleViewData[SRowIndex].DiffData[(int)COLOR_TYPE_DELTA_CR10.COLOR_TYPE_dh_CR10]
+                TargetViewData[TRowIndex].SampleViewData[SRowIndex].DiffData[(int)COLOR_TYPE_DELTA_CR10.dELabCH_da]
                     = System.Text.Encoding.ASCII.GetString(receive_data, (STR_SIZE) * 9, 8).TrimEnd('\0');
-                TargetViewData[TRowIndex].SampleViewData[SRowIndex].DiffData[(int)COLOR_TYPE_DELTA_CR10.COLOR_TYPE_dE_CR10]
+                TargetViewData[TRowIndex].SampleViewData[SRowIndex].DiffData[(int)COLOR_TYPE_DELTA_CR10.dELabCH_db]
                     = System.Text.Encoding.ASCII.GetString(receive_data, (STR_SIZE) * 11, 8).TrimEnd('\0');
-                TargetViewData[TRowIndex].SampleViewData[SRowIndex].DiffData[(int)COLOR_TYPE_DELTA_CR10.COLOR_TYPE_dWI_CR10]
+                TargetViewData[TRowIndex].SampleViewData[SRowIndex].DiffData[(int)COLOR_TYPE_DELTA_CR10.dELabCH_dC]
                     = System.Text.Encoding.ASCII.GetString(receive_data, (STR_SIZE) * 13, 8).TrimEnd('\0');
-                TargetViewData[TRowIndex].SampleViewData[SRowIndex].DiffData[(int)COLOR_TYPE_DELTA_CR10.COLOR_TYPE_dWBx_CR10]
+                TargetViewData[TRowIndex].SampleViewData[SRowIndex].DiffData[(int)COLOR_TYPE_DELTA_CR10.dELabCH_dH]
                     = System.Text.Encoding.ASCII.GetString(receive_data, (STR_SIZE) * 15, 8).TrimEnd('\0');
 
                 // データ警告

@@ -30,43 +30,43 @@ namespace ObsaNo
             try
             {
                 // サンプル色差データ
-                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_Laba_CR20]
+                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.Lab_L]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 0, 8).TrimEnd('\0');
                 // Fields are consecutive 8-byte ASCII slots from offset 0 to 136, giving 18
                 // values. Slot order and SampleData indices must stay paired.
-                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_Labb_CR20]
+                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.Lab_a]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 8, 8).TrimEnd('\0');
-                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_LCh_auto_CR20]
+                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.Lab_b]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 16, 8).TrimEnd('\0');
-                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_LChC_CR20]
+                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.LCh_L]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 24, 8).TrimEnd('\0');
-                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_LChh_CR20]
+                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.LCh_C]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 32, 8).TrimEnd('\0');
-                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_XYZX_CR20]
+                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.LCh_h]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 40, 8).TrimEnd('\0');
-                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_XYZY_CR20]
+                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.Yxy_Y]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 48, 8).TrimEnd('\0');
-                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_XYZZ_CR20]
+                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.Yxy_x]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 56, 8).TrimEnd('\0');
-                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_Yxyx_CR20]
+                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.Yxy_y]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 64, 8).TrimEnd('\0');
-                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_Yxyy_CR20]
+                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.XYZ_X]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 72, 8).TrimEnd('\0');
-                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_YxyY_CR20]
+                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.XYZ_Y]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 80, 8).TrimEnd('\0');
-                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_hvCH_ch_CR20]
+                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.XYZ_Z]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 88, 8).TrimEnd('\0');
-                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_hvCH_cv_CR20]
+                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.HVC_H]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 96, 8).TrimEnd('\0');
-                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_hvCH_cC_CR20]
+                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.HVC_V]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 104, 8).TrimEnd('\0');
-                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_WYT_WI_CR20]
+                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.HVC_C]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 112, 8).TrimEnd('\0');
-                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_WYT_Tint_CR20]
+                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.WTY_W]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 120, 8).TrimEnd('\0');
-                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_WYT_YI_CR20]
+                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.WTY_T]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 128, 8).TrimEnd('\0');
-                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_L_CR20]
+                FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.WTY_Y]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 136, 8).TrimEnd('\0');
 
                 // マスク
@@ -163,41 +163,41 @@ namespace ObsaNo
             try
             {
                 // サンプル色差データ
-                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_Laba_CR20]
+                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.Lab_L]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 0, 8).TrimEnd('\0');
-                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_Labb_CR20]
+                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.Lab_a]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 8, 8).TrimEnd('\0');
-                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_LCh_auto_CR20]
+                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.Lab_b]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 16, 8).TrimEnd('\0');
-                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_LChC_CR20]
+                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.LCh_L]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 24, 8).TrimEnd('\0');
-                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_LChh_CR20]
+                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.LCh_C]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 32, 8).TrimEnd('\0');
-                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_XYZX_CR20]
+                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.LCh_h]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 40, 8).TrimEnd('\0');
-                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_XYZY_CR20]
+                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.Yxy_Y]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 48, 8).TrimEnd('\0');
-                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_XYZZ_CR20]
+                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.Yxy_x]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 56, 8).TrimEnd('\0');
-                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_Yxyx_CR20]
+                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.Yxy_y]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 64, 8).TrimEnd('\0');
-                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_Yxyy_CR20]
+                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.XYZ_X]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 72, 8).TrimEnd('\0');
-                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_YxyY_CR20]
+                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.XYZ_Y]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 80, 8).TrimEnd('\0');
-                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_hvCH_ch_CR20]
+                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.XYZ_Z]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 88, 8).TrimEnd('\0');
-                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_hvCH_cv_CR20]
+                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.HVC_H]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 96, 8).TrimEnd('\0');
-                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_hvCH_cC_CR20]
+                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.HVC_V]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 104, 8).TrimEnd('\0');
-                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_WYT_WI_CR20]
+                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.HVC_C]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 112, 8).TrimEnd('\0');
-                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_WYT_Tint_CR20]
+                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.WTY_W]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 120, 8).TrimEnd('\0');
-                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_WYT_YI_CR20]
+                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.WTY_T]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 128, 8).TrimEnd('\0');
-                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.COLOR_TYPE_L_CR20]
+                this.FolderViewData[TRowIndex].SampleViewData[SRowIndex].SampleData[(int)COLOR_TYPE_CR20.WTY_Y]
                     = System.Text.Encoding.ASCII.GetString(receive_data, 136, 8).TrimEnd('\0');
 
                 // マスク

@@ -114,7 +114,7 @@ namespace ObsaNo
         /// </summary>
         /// <param name="info">true：通知 false：取得</param>
         /// <returns></returns>
-        public bool GetSetInfo(bool info)
+        public bool GetSetInfo(bool info = false)
         {
             // This must be false, or SetSendPacketData returns false.
             Info = info;

@@ -1,0 +1,41 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ObsaNo
+{
+    /// <summary>
+    /// トリガー計測メッセージ用ダイアログ
+    /// It is never shown itself. It is the owner of the PC-side error box in trigger mode
+    /// (MesStatusCtrl.TriggerMesMsg), so closing it (BGW_TRIGGER_REQUEST.MSG_CLOSE) takes the box
+    /// down with it. A closed instance is disposed, and MainForm makes a new one for the next box.
+    /// </summary>
+    public class TriggerMsg : Form
+    {
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public TriggerMsg()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // TriggerMsg
+            // 
+            this.AutoScaleDimensions = new SizeF(6F, 12F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(284, 61);
+            this.FormBorderStyle = FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "TriggerMsg";
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = TalvoVio.GetAppName();
+            this.ResumeLayout(false);
+        }
+    }
+}
