@@ -69,6 +69,7 @@ namespace ObsaNo
             this.Dgv_TargetList.TabIndex = 0;
             this.Dgv_TargetList.TabStop = false;
             this.Dgv_TargetList.SelectionChanged += new System.EventHandler(this.Dgv_TargetList_SelectionChanged);
+            this.Dgv_TargetList.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.Dgv_TargetList_RowEnter);
             // TargetList Index
             this.TargetList_Index.Frozen = true;
             this.TargetList_Index.HeaderText = "インデックス";
@@ -150,6 +151,7 @@ namespace ObsaNo
             this.Dgv_SampleList.TabIndex = 0;
             this.Dgv_SampleList.TabStop = false;
             this.Dgv_SampleList.SelectionChanged += new System.EventHandler(this.Dgv_SampleList_SelectionChanged);
+            this.Dgv_SampleList.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.Dgv_SampleList_RowEnter);
             // SampleList Index
             this.SampleList_Index.Frozen = true;
             this.SampleList_Index.HeaderText = "インデックス";

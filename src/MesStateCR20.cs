@@ -772,9 +772,9 @@ namespace ObsaNo
                         main_form.Lbl_CR20Sample_CCS_SECOND_NearInfo.Text  = "";
                     }
 
-                    // The loop depends on COLOR_MODE values being in order from Lab to UI_2. Every
-                    // mode in that range must have an entry in LabelMesWrng.
-                    for (COLOR_MODE cmode = COLOR_MODE.Lab; cmode <= COLOR_MODE.UI_2; cmode++)
+                    // The loop depends on COLOR_MODE values being in order from Lab to CCS. Every
+                    // mode in that range has an entry in LabelMesWrng; UI_2 shares the UI labels.
+                    for (COLOR_MODE cmode = COLOR_MODE.Lab; cmode <= COLOR_MODE.CCS; cmode++)
                     {
                         ClearWrngIcon(cmode);
                     }
@@ -903,7 +903,7 @@ namespace ObsaNo
                         main_form.Lbl_CR20Sample_CCS_BEST_NearInfo.Text  = "";
                         main_form.Lbl_CR20Sample_CCS_SECOND_NearInfo.Text  = "";
 
-                        for (COLOR_MODE cmode = COLOR_MODE.Lab; cmode <= COLOR_MODE.UI_2; cmode++)
+                        for (COLOR_MODE cmode = COLOR_MODE.Lab; cmode <= COLOR_MODE.CCS; cmode++)
                         {
                             ClearWrngIcon(cmode);
                         }

@@ -35,7 +35,20 @@ namespace ObsaNo
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = TalvoVio.GetAppName();
+            this.FormClosed += new FormClosedEventHandler(this.TriggerMsg_FormClosed);
             this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// Windows takes the owned message box down with this window. Mono's message box is a
+        /// Form owned by this one and stays, so it is closed here.
+        /// </summary>
+        private void TriggerMsg_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            foreach (Form owned_form in this.OwnedForms)
+            {
+                owned_form.Close();
+            }
         }
     }
 }

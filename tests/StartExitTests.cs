@@ -1,0 +1,25 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ObsaNo.Tests
+{
+    /// <summary>J1 start, J2 exit, J3 status polling.</summary>
+    public class StartExitTests
+    {
+        [Theory]
+        [InlineData("CR10", new[] { "Tab_Setting", "Tab_Mes", "Tab_Data" })]
+        [InlineData("CR20", new[] { "Tab_Setting_CR20", "Tab_UI_Setting_CR20", "Tab_CCS_Setting_CR20", "Tab_Mes_CR20", "Tab_Data_CR20" })]
+        [InlineData("BC10", new[] { "Tab_Setting_BC10", "Tab_Mes_BC10", "Tab_Data_BC10" })]
+        [InlineData("BC10L", new[] { "Tab_Setting_BC10", "Tab_Mes_BC10", "Tab_Data_BC10" })]
+        public void StartOpensTheModelsPages(string model, string[] pages)
+        {
+            using (var s = new Session(model))
+            {
+                Assert.False(s.Closed, string.Join(" / ", s.Messages));
+                Assert.Equal(pages, s.Get(f => f.Tab_Control.TabPages.Cast<TabPage>().Select(p => p.Name).ToArray()));
+                Assert.Empty(s.Messages);
+            }
+        }
+    }
+}
