@@ -40,7 +40,7 @@ namespace ObsaNo.Tests
 
         /// <param name="model">CR10, CR20, BC10 or BC10L</param>
         /// <param name="samples">"X Y Z" lines, one a measurement</param>
-        public Session(string model, string samples = "41.24 21.26 1.93\n76.02 80.00 68.50\n", string options = "", bool instrumentThere = true)
+        public Session(string model, string samples = "41.24 21.26 1.93\n76.02 80.00 68.50\n", string options = "", bool instrumentThere = true, Action lockVolume = null)
         {
             Directory.CreateDirectory(Volume);
             File.WriteAllText(Path.Combine(Dir, "samples.txt"), samples);
@@ -52,6 +52,7 @@ namespace ObsaNo.Tests
             }
             Environment.SetEnvironmentVariable("OBSANO_PORT", Dir + "/app");
             Environment.SetEnvironmentVariable("OBSANO_VOLUME", Volume);
+            if (lockVolume != null) lockVolume();
 
             var ready = new ManualResetEvent(false);
             ui = new Thread(() =>

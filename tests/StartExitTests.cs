@@ -21,5 +21,28 @@ namespace ObsaNo.Tests
                 Assert.Empty(s.Messages);
             }
         }
+
+        [Fact]
+        public void StartWithoutTheInstrumentSaysSoAndCloses()
+        {
+            using (var s = new Session("CR20", instrumentThere: false))
+            {
+                Assert.True(s.Closed);
+                Assert.Equal(new[] { WordsList.Msg[CommonDef.LANG_TYPE.LANG_EN][PopupMsg.msgType.NO_DEVICE] }, s.Messages);
+            }
+        }
+
+        [Fact]
+        public void StartWithTheVolumeHeldElsewhereIsALockError()
+        {
+            var other = new MassStorageControl();
+            var err = MassStorageControl.LockErrType.OK;
+            using (var s = new Session("CR10", lockVolume: () => Assert.True(other.MassStorageLock(ref err))))
+            {
+                Assert.True(s.Closed);
+                Assert.Equal(new[] { WordsList.Msg[CommonDef.LANG_TYPE.LANG_EN][PopupMsg.msgType.LOCK_ERR] }, s.Messages);
+            }
+            other.MassStorageUnlock();
+        }
     }
 }
