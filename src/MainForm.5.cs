@@ -97,6 +97,23 @@ namespace ObsaNo
             InitAutoScale();
             // フォームの初期化(非接続時でも動作する処理のみ)
             InitializeComponentEx();
+            // Mono: ラジオボタンのクリックで Checked を反転させない
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                foreach (System.Reflection.FieldInfo field in typeof(MainForm).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public))
+                {
+                    RadioButton radio = field.GetValue(this) as RadioButton;
+                    if (radio != null && !radio.AutoCheck)
+                    {
+                        // Mono の RadioButton.OnClick は AutoCheck=false でも Checked を反転してから Click を出す。
+                        // マウスを押してから最初の反転を戻し、ハンドラには .NET と同じくクリック前の状態を見せる。
+                        bool pressed = false;
+                        radio.MouseDown += (s, e) => pressed = true;
+                        radio.MouseUp += (s, e) => pressed = false;
+                        radio.CheckedChanged += (s, e) => { if (pressed) { pressed = false; radio.Checked = !radio.Checked; } };
+                    }
+                }
+            }
         }
 
         /// <summary>

@@ -193,8 +193,14 @@ namespace ObsaNo
 				// requestlength must not exceed recvbuffer.Length.
 				while(i < requestlength)
 				{
-					byte read_buf = (byte)CommPort.ReadByte();
-					recvbuffer[i] = read_buf;
+					int read_buf = CommPort.ReadByte();
+					// -1 is the end of the stream: the port has gone (a pulled cable reads so under Mono).
+					if (read_buf < 0)
+					{
+						SerialPortErrMsg = "End of stream";
+						return false;
+					}
+					recvbuffer[i] = (byte)read_buf;
 					i++;
 				}
 			}

@@ -4,7 +4,8 @@
 # folder, links two pseudo-terminals with socat, starts the stand-in for the model given on one end
 # and the program on the other (current display, or xvfb-run when there is none). Stops the
 # stand-in and socat when the program ends.
-#   stubs/start.sh [CR10|CR20|BC10|BC10L] [samples file] [needcal]
+#   stubs/start.sh [CR10|CR20|BC10|BC10L] [samples file] [stand-in option...]
+# (options such as needcal or stored=N are passed on to the stand-in, see stubs/Instrument/Instrument.cs)
 # The instrument's measure button (trigger mode): echo press > <run folder>/press (printed at start).
 set -euo pipefail
 cd "$(dirname "$0")/.."
@@ -27,7 +28,7 @@ socat pty,raw,echo=0,link="$RUN/app" pty,raw,echo=0,link="$RUN/instrument" & PID
 for _ in $(seq 50); do [ -e "$RUN/app" ] && [ -e "$RUN/instrument" ] && break; sleep 0.1; done
 mkfifo "$RUN/press"
 exec 3<>"$RUN/press"
-mono stubs/bin/Instrument.exe "$RUN/instrument" "$MODEL" "$SAMPLES" ${3:-} <&3 & PIDS="$PIDS $!"
+mono stubs/bin/Instrument.exe "$RUN/instrument" "$MODEL" "$SAMPLES" "${@:3}" <&3 & PIDS="$PIDS $!"
 echo "instrument stand-in: $MODEL; measure button: echo press > $RUN/press"
 
 XVFB=""

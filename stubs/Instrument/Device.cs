@@ -36,6 +36,7 @@ class Device
     const uint MES_STATUS_CAL = 0x20;             // measurement status: calibration
     const uint STATUS_MEMORY_FULL = 0x200;        // DIIG and measurement status: 1000 records stored
     const int RECORDS_MAX = 1000;
+    const uint STATUS_CHARGE_NOT_FULL = 0x00800000; // DIIG: battery charge not full (measuring disabled)
 
     readonly string model;            // CR10, CR20, BC10, BC10L
     readonly uint serial, variation, mavMask, colorMode;
@@ -58,19 +59,35 @@ class Device
     Colour cur;
     bool trigUpdate;
     uint trigStatus;
+    public bool Charging;                        // standard-input lines "charging" / "charged"
+    readonly Dictionary<string, string> fail = new Dictionary<string, string>();
+    uint ddig;
 
-    public Device(string model_, string samplesFile, bool needCal_)
+    /// <summary>Options (see Instrument.cs): needcal, stored=N, fail=CODE:CMD[,CMD...], ddig=K, ui=FILE.</summary>
+    public Device(string model_, string samplesFile, string[] options)
     {
         model = model_;
-        needCal = needCal_;
+        int stored = 0;
+        string uiFile = null;
+        foreach (string o in options)
+        {
+            string v = o.Substring(o.IndexOf('=') + 1);
+            if (o == "needcal") needCal = true;
+            else if (o.StartsWith("stored=")) stored = int.Parse(v);
+            else if (o.StartsWith("ddig=")) ddig = uint.Parse(v);
+            else if (o.StartsWith("ui=")) uiFile = v;
+            else if (o.StartsWith("fail="))
+                foreach (string c in v.Substring(5).Split(',')) fail[c] = v.Substring(0, 4);
+            else throw new ArgumentException("unknown option " + o);
+        }
         switch (model)
         {
             case "CR10": serial = 1000101; variation = 0x00000301; mavMask = 3; colorMode = 0; break;
             // CR20: custom (MAV mask id 4 in bits 0x70), Lab/LCh/Yxy/XYZ/HVC/WI, user index, CCS, custom menu
             case "CR20": serial = 2000202; variation = 0x0041F74A; mavMask = 4; colorMode = 0; break;
             case "BC10": serial = 3000303; variation = 0x00000904; mavMask = 5; colorMode = 9; break;
-            // BC10 legacy: custom (MAV mask id 5 in bits 0x70), BCU + Lab, legacy
-            case "BC10L": serial = 3000404; variation = 0x0080095C; mavMask = 5; colorMode = 9; break;
+            // BC10 legacy: custom (MAV mask id 5 in bits 0x70), BCU + Lab, custom menu, legacy
+            case "BC10L": serial = 3000404; variation = 0x00C0095C; mavMask = 5; colorMode = 9; break;
             default: throw new ArgumentException("model must be CR10, CR20, BC10 or BC10L");
         }
         samples = new List<double[]>();
@@ -88,6 +105,36 @@ class Device
             for (int k = 20; k <= 52; k += 8) Put(presets[i], k, 10u);
         }
         for (int i = 0; i < 5; i++) ui[i] = new UiPattern();
+        if (uiFile != null)
+        {
+            foreach (string line in File.ReadAllLines(uiFile))
+            {
+                string[] f = line.Split(new[] { '|' }, 6);
+                if (f.Length < 6) continue;
+                UiPattern u = ui[int.Parse(f[0])];
+                u.Regist = uint.Parse(f[1]); u.OnOff = uint.Parse(f[2]); u.Name = f[3]; u.Calc = f[4]; u.Class = f[5];
+            }
+        }
+        // stored=N: records made with the instrument alone before the PC came, 1 s apart;
+        // CR10: targets at 0 and N/2 with their samples; CR20/BC10: the first N/2 yesterday, the rest today
+        DateTime t0 = Now.AddSeconds(-stored);
+        for (int i = 0; i < stored; i++)
+        {
+            DateTime when = t0.AddSeconds(i);
+            Colour c = Next();
+            if (model == "CR10" && (i == 0 || i == stored / 2)) SaveTarget(TargetBytes(c, when));
+            else AddSample(c, model != "CR10" && i < stored / 2 ? when.AddDays(-1) : when);
+        }
+    }
+
+    /// <summary>A DTPS payload for a target measured at `n` (used by the stored=N option).</summary>
+    byte[] TargetBytes(Colour c, DateTime n)
+    {
+        byte[] b = new byte[60];
+        Floats(c.L, c.a, c.b, c.C, c.h).CopyTo(b, 0);
+        Put(b, 20, FittedMask);
+        Words((uint)n.Year, (uint)n.Month, (uint)n.Day, (uint)n.Hour, (uint)n.Minute, (uint)n.Second, flashCount, colorMode).CopyTo(b, 24);
+        return b;
     }
 
     static double D(string s) { return double.Parse(s, CultureInfo.InvariantCulture); }
@@ -134,7 +181,7 @@ class Device
         if (needCal) return MES_STATUS_CAL;
         if (Full) return STATUS_MEMORY_FULL;
         cur = Next();
-        if (menu["DMV"] == 1) AddSample(cur);
+        if (menu["DMV"] == 1) AddSample(cur, Now);
         return 0;
     }
 
@@ -151,6 +198,8 @@ class Device
     public Reply Handle(string cmd, byte[] p)
     {
         Reply r = new Reply();
+        if (fail.TryGetValue(cmd, out r.Code)) return r;     // fail=CODE:CMD option
+        r.Code = "OK00";
         string grp = cmd.Substring(0, 3);
         switch (cmd)
         {
@@ -161,7 +210,9 @@ class Device
             case "DUPG": r.Data = Words(5); break;
             case "DLMG": r.Data = Words(legacy); break;
             case "DLMS": legacy = U(p, 0); break;
-            case "DIIG": r.Status = (needCal ? STATUS_CAL_NOT_YET : 0) | (Full ? STATUS_MEMORY_FULL : 0); break;
+            case "DIIG":
+                r.Status = (needCal ? STATUS_CAL_NOT_YET : 0) | (Full ? STATUS_MEMORY_FULL : 0) | (Charging ? STATUS_CHARGE_NOT_FULL : 0);
+                break;
             case "DLNG": r.Data = Words(lang); break;
             case "DLNS": lang = U(p, 0); break;
             case "DBSG": r.Data = Words(buzzer); break;
@@ -268,7 +319,7 @@ class Device
             case "DSDE": Delete((int)U(p, 0), false); break;
             case "DTDE": Delete((int)U(p, 0), true); break;
             case "DDAE": records.Clear(); break;
-            case "DDIG": r.Data = Words(0); break;
+            case "DDIG": r.Data = Words(ddig); break;
             default:
                 if (menu.ContainsKey(grp) && cmd[3] == 'G') { r.Data = Words(menu[grp]); break; }
                 if (menu.ContainsKey(grp) && cmd[3] == 'S') { menu[grp] = U(p, 0); break; }
@@ -431,9 +482,9 @@ class Device
             + "\r\nModel," + model + "\r\nData," + (r.Target ? "Target" : "Sample") + "\r\n";
     }
 
-    void AddSample(Colour c)
+    void AddSample(Colour c, DateTime when)
     {
-        Record r = new Record { When = Now };
+        Record r = new Record { When = when };
         byte[] d;
         string csv = "L*," + F(c.L, 2) + "\r\na*," + F(c.a, 2) + "\r\nb*," + F(c.b, 2) + "\r\n";
         if (model == "CR10")

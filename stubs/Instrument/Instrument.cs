@@ -7,10 +7,18 @@
 // answering request index k; each packet of a divided request is answered with its index/total
 // echoed, the last one with the command's reply.
 //
-// Usage: mono Instrument.exe <pty path> <CR10|CR20|BC10|BC10L> <samples file> [needcal]
+// Usage: mono Instrument.exe <pty path> <CR10|CR20|BC10|BC10L> <samples file> [option...]
 //   samples file: one "X Y Z" line per measurement, taken in turn (lines starting with # skipped)
-//   needcal: start with the "white calibration needed" status bit set
-//   standard input: a line "press" is the instrument's own measure button (trigger mode)
+//   options: needcal          start with the "white calibration needed" status bit set
+//            stored=N         start with N stored records made with the instrument alone, 1 s apart
+//                             (CR10: targets at 0 and N/2, each followed by its samples; CR20/BC10:
+//                             the first N/2 dated the previous day); the program reads the list only
+//                             at start-up, on "Read", after a delete and after a CR10 target save
+//            fail=CODE:CMD[,CMD...]  those commands always answer CODE (e.g. ER06) with no payload
+//            ddig=K           DDIG (delete check) answers K instead of 0 (1 file NG, 2 not accessible)
+//            ui=FILE          user-index patterns registered at start, a line each: P|REGIST|ONOFF|NAME|CALC|CLASS
+//   standard input: "press" is the instrument's own measure button (trigger mode); "charging" /
+//   "charged" set / clear the charge-not-full status bit (0x00800000) of DIIG
 using System;
 using System.IO;
 using System.Text;
@@ -25,17 +33,24 @@ static class Instrument
     {
         if (args.Length < 3)
         {
-            Console.Error.WriteLine("usage: Instrument.exe <pty path> <CR10|CR20|BC10|BC10L> <samples file> [needcal]");
+            Console.Error.WriteLine("usage: Instrument.exe <pty path> <CR10|CR20|BC10|BC10L> <samples file> [option...]");
             return 2;
         }
-        Device dev = new Device(args[1], args[2], args.Length > 3 && args[3] == "needcal");
+        string[] options = new string[args.Length - 3];
+        Array.Copy(args, 3, options, 0, options.Length);
+        Device dev = new Device(args[1], args[2], options);
         port = new FileStream(args[0], FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
         Thread input = new Thread(() =>
         {
             string line;
             while ((line = Console.In.ReadLine()) != null)
             {
-                if (line.Trim() == "press") lock (dev) dev.Press();
+                string l = line.Trim();
+                lock (dev)
+                {
+                    if (l == "press") dev.Press();
+                    if (l == "charging" || l == "charged") dev.Charging = l == "charging";
+                }
             }
         });
         input.IsBackground = true;
