@@ -12,6 +12,9 @@ namespace ObsaNo
         [STAThread]
         static void Main()
         {
+            // Mono posts every BackgroundWorker report through a control made on the first thread that
+            // creates this context; make it here, so that is the main window's thread and not the splash's.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 

@@ -209,7 +209,7 @@ namespace ObsaNo
 				// After a timeout or error, whatever bytes arrived are drained so the next
 				// exchange starts from an empty input buffer; recvbuffer keeps the bytes read
 				// before the failure.
-				CommPort.ReadExisting();
+				CommPort.DiscardInBuffer();
 				SerialPortErrMsg = e.Message;
 				return false;
 			}

@@ -2,8 +2,8 @@
 # Stand-in start script (not part of ObsaNo): runs the program against the instrument's stand-in.
 # Builds what is missing (the program, the pty shim, the stand-in), makes the mass-storage volume
 # folder, links two pseudo-terminals with socat, starts the stand-in for the model given on one end
-# and the program on the other (current display, or xvfb-run when there is none). Stops the
-# stand-in and socat when the program ends.
+# and the program on the other (current display, or xvfb-run with openbox when there is none).
+# Stops the stand-in and socat when the program ends.
 #   stubs/start.sh [CR10|CR20|BC10|BC10L] [samples file] [stand-in option...]
 # (options such as needcal or stored=N are passed on to the stand-in, see stubs/Instrument/Instrument.cs)
 # The instrument's measure button (trigger mode): echo press > <run folder>/press (printed at start).
@@ -31,7 +31,10 @@ exec 3<>"$RUN/press"
 mono stubs/bin/Instrument.exe "$RUN/instrument" "$MODEL" "$SAMPLES" "${@:3}" <&3 & PIDS="$PIDS $!"
 echo "instrument stand-in: $MODEL; measure button: echo press > $RUN/press"
 
-XVFB=""
-[ -n "${DISPLAY:-}" ] || XVFB="xvfb-run -a"
-OBSANO_PORT="$RUN/app" OBSANO_VOLUME="$RUN/volume" LD_PRELOAD="$PWD/stubs/bin/ttyshim.so" MONO_IOMAP=all \
-    $XVFB mono "$EXE"
+export OBSANO_PORT="$RUN/app" OBSANO_VOLUME="$RUN/volume" LD_PRELOAD="$PWD/stubs/bin/ttyshim.so" MONO_IOMAP=all
+if [ -n "${DISPLAY:-}" ]; then
+    mono "$EXE"
+else
+    # with a window manager: the program waits for the splash screen to be activated before closing it
+    xvfb-run -a sh -c 'openbox >/dev/null 2>&1 & exec mono "$0"' "$EXE"
+fi

@@ -60,6 +60,11 @@ namespace ObsaNo.Tests
                 // The test host runs with the invariant culture; the program reads the user's language from it.
                 Thread.CurrentThread.CurrentUICulture = Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
                 Application.ThreadException += (s, e) => { lock (Messages) Messages.Add(e.Exception.ToString()); };
+                // Mono posts every WindowsFormsSynchronizationContext through one static control made on the first
+                // UI thread of the process; give it this session's thread, or background-worker reports are lost.
+                var invoke = new Control();
+                invoke.CreateControl();
+                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, invoke);
                 var answerer = new System.Windows.Forms.Timer { Interval = 100 };
                 answerer.Tick += (s, e) => AnswerMessageBoxes();
                 answerer.Start();

@@ -18,14 +18,7 @@ namespace ObsaNo.Tests
         /// </summary>
         static Session Start(string options = "")
         {
-            var s = new Session("CR20", options: options);
-            if (!s.Closed) s.Do(f =>
-            {
-                var invoke = new Control();
-                invoke.CreateControl();
-                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, invoke);
-            });
-            return s;
+            return new Session("CR20", options: options);
         }
 
         /// <summary>Name, formula, label 1, threshold 1, label 2, threshold 2, label 3 and the class count.</summary>

@@ -1,6 +1,6 @@
 // Stand-in for the instrument (not part of ObsaNo, not the real firmware): the state of one
 // simulated CR10 / CR20 / BC10 and its answer to every command of the packet protocol
-// (shared/reference/protocol.md section 2 and the codes chosen in the team plan).
+// (shared/reference/protocol.md section 2 and the command table in README.md).
 // Everything is kept in memory for the life of the process.
 using System;
 using System.Collections.Generic;
