@@ -32,9 +32,19 @@ mono stubs/bin/Instrument.exe "$RUN/instrument" "$MODEL" "$SAMPLES" "${@:3}" <&3
 echo "instrument stand-in: $MODEL; measure button: echo press > $RUN/press"
 
 export OBSANO_PORT="$RUN/app" OBSANO_VOLUME="$RUN/volume" LD_PRELOAD="$PWD/stubs/bin/ttyshim.so" MONO_IOMAP=all
+# libgdiplus sometimes crashes while the splash thread and the main window draw text at once:
+# a start that dies by a signal within its first 20 s is tried again (3 tries).
+run() {
+    for _ in 1 2 3; do
+        START=$SECONDS; rc=0; mono "$EXE" || rc=$?
+        [ $rc -gt 128 ] && [ $((SECONDS - START)) -lt 20 ] || return $rc
+        echo "program crashed while starting (libgdiplus); starting again"
+    done
+}
 if [ -n "${DISPLAY:-}" ]; then
-    mono "$EXE"
+    run
 else
     # with a window manager: the program waits for the splash screen to be activated before closing it
-    xvfb-run -a sh -c 'openbox >/dev/null 2>&1 & exec mono "$0"' "$EXE"
+    export -f run; export EXE
+    xvfb-run -a bash -c 'openbox >/dev/null 2>&1 & run'
 fi
