@@ -61,7 +61,7 @@ class Device
     uint trigStatus;
     public bool Charging;                        // standard-input lines "charging" / "charged"
     readonly Dictionary<string, string> fail = new Dictionary<string, string>();
-    uint ddig;
+    uint ddig, refuse;
 
     /// <summary>Options (see Instrument.cs): needcal, stored=N, fail=CODE:CMD[,CMD...], ddig=K, ui=FILE.</summary>
     public Device(string model_, string samplesFile, string[] options)
@@ -76,6 +76,7 @@ class Device
             else if (o.StartsWith("stored=")) stored = int.Parse(v);
             else if (o.StartsWith("ddig=")) ddig = uint.Parse(v);
             else if (o.StartsWith("ui=")) uiFile = v;
+            else if (o.StartsWith("refuse=")) refuse = v.StartsWith("0x") ? Convert.ToUInt32(v, 16) : uint.Parse(v);
             else if (o.StartsWith("fail="))
                 foreach (string c in v.Substring(5).Split(',')) fail[c] = v.Substring(0, 4);
             else throw new ArgumentException("unknown option " + o);
@@ -178,6 +179,7 @@ class Device
     /// <summary>A measurement with the instrument (PC command or the measure button); 0 or the status bit that refused it.</summary>
     uint Measure()
     {
+        if (refuse != 0) return refuse;
         if (needCal) return MES_STATUS_CAL;
         if (Full) return STATUS_MEMORY_FULL;
         cur = Next();

@@ -17,6 +17,7 @@
 //            fail=CODE:CMD[,CMD...]  those commands always answer CODE (e.g. ER06) with no payload
 //            ddig=K           DDIG (delete check) answers K instead of 0 (1 file NG, 2 not accessible)
 //            ui=FILE          user-index patterns registered at start, a line each: P|REGIST|ONOFF|NAME|CALC|CLASS
+//            refuse=STATUS    every measurement (PC or button) is refused with that status (e.g. 0x400)
 //   standard input: "press" is the instrument's own measure button (trigger mode); "charging" /
 //   "charged" set / clear the charge-not-full status bit (0x00800000) of DIIG
 using System;
