@@ -1040,14 +1040,16 @@ namespace ObsaNo
 
             //ヘッダ行を作成
             DataGridViewColumn col = new DataGridViewColumn();
+            // Mono's GetFirstColumn/GetNextColumn always return null, so the visible columns are listed here.
+            List<DataGridViewColumn> visible = main_form.Dgv_SampleList.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
             // Only visible columns are copied, in display order, so hidden columns for types the
             // device cannot measure are left out. The near-match columns have empty header text,
             // so their header cells are blank between tabs.
-            col = main_form.Dgv_SampleList.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            col = visible.FirstOrDefault();
             while (col != null)
             {
                 str += col.HeaderText;
-                col = main_form.Dgv_SampleList.Columns.GetNextColumn(col, DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+                col = visible.ElementAtOrDefault(visible.IndexOf(col) + 1);
 
                 // A tab goes only between columns, so no line ends with a tab.
                 if (col != null)
@@ -1060,13 +1062,13 @@ namespace ObsaNo
             //データ行を作成
             for (int index = 0; index < main_form.Dgv_SampleList.RowCount; index++)
             {
-                col = main_form.Dgv_SampleList.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                col = visible.FirstOrDefault();
                 while(col!=null)
                 {
                     // Every visible cell must hold a value. A cell whose Value is null throws
                     // here, so rows must be added with a value for every column.
                     str += main_form.Dgv_SampleList[col.Index, index].Value.ToString();
-                    col = main_form.Dgv_SampleList.Columns.GetNextColumn(col, DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+                    col = visible.ElementAtOrDefault(visible.IndexOf(col) + 1);
 
                     if (col != null)
                     {

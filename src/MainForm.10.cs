@@ -77,7 +77,12 @@ namespace ObsaNo
                         return NAND_ERR_TYPE.OTHER_ERR;
                     }
                     /* Target Listから次の行にいい感じに動く前に、選択したRowを消す(Sample情報に引っかかってエラーになるため) */
+                    // Mono moves the current row before the row goes, while the view data is already gone,
+                    // so the selection event is held back during the removal and raised after it.
+                    Target_List_Update_Flg = true;
                     Dgv_TargetList.Rows.RemoveAt(TRowIndex);
+                    Target_List_Update_Flg = false;
+                    Dgv_TargetList_SelectionChanged(Dgv_TargetList, EventArgs.Empty);
                     break;
                 case UPDATE_TYPE.SAMPLE_DELETE:
                     /* インデックス作成後、ビューデータのインデックスをつけなおす */
@@ -86,7 +91,11 @@ namespace ObsaNo
                         return NAND_ERR_TYPE.OTHER_ERR;
                     }
                     /* Target Listから次の行にいい感じに動く前に、選択したRowを消す(Sample情報に引っかかってエラーになるため) */
+                    // As above: the selection event is raised after the row has gone (Mono raises it before).
+                    Sample_List_Update_Flg = true;
                     Dgv_SampleList.Rows.RemoveAt(SRowIndex);
+                    Sample_List_Update_Flg = false;
+                    Update_SampleList();
 
                     switch (Model)
                     {/* CR20/BC10用 */
@@ -102,7 +111,10 @@ namespace ObsaNo
                                 {
                                     return NAND_ERR_TYPE.OTHER_ERR;
                                 }
+                                Target_List_Update_Flg = true;
                                 Dgv_TargetList.Rows.RemoveAt(TRowIndex);
+                                Target_List_Update_Flg = false;
+                                Dgv_TargetList_SelectionChanged(Dgv_TargetList, EventArgs.Empty);
                             }
                             break;
                         case Identification.MODEL.CR10:
