@@ -145,6 +145,7 @@ namespace ObsaNo.Tests
                 s.Click("btnMeasure");
                 s.WaitFor(f => f.Lbl_CR20Sample_CCS_SECOND.Text == "green");
                 Assert.Equal("red", s.Get(f => f.Lbl_CR20Sample_CCS_BEST.Text));
+                Assert.Equal("++", s.Get(f => f.Lbl_CR20Sample_CCS_BEST_NearInfo.Text));   // ΔE*ab above 3
 
                 // a table without a database name is not written
                 s.Do(f => f.Tab_Control.SelectedTab = f.Tab_CCS_Setting_CR20);
@@ -191,6 +192,23 @@ namespace ObsaNo.Tests
                 s.Click("btnSaveColorChartDB_Trigger");
                 Assert.Equal(new[] { Msg(s, PopupMsg.msgType.INPUT_ERR) + "(" + Word(s, "_ColorListDBName") + ")" }, s.Messages);
                 Assert.Equal(dialogs, d.Seen.Count);
+            }
+        }
+
+        [Fact]
+        public void J31_J34_InstrumentErrorsAreReported()
+        {
+            using (var s = new Session("CR20", options: "fail=ER00:DCCG,DCCS"))
+            {
+                var d = Open(s);
+                Import(s, d, Chart);
+                s.Click("btnCCS_DataOutput_Trigger");
+                Assert.Equal(new[] { Msg(s, PopupMsg.msgType.SETTING_SAVE), Msg(s, PopupMsg.msgType.UI_CCS_SAVE_ERR) }, s.Messages);
+                Assert.Equal(ChartRows.Select(r => "*," + r), Rows(s));   // still to be written
+
+                s.Messages.Clear();
+                s.Click("btnCCS_DataInput_Trigger");
+                Assert.Equal(new[] { Msg(s, PopupMsg.msgType.SETTING_READ), Msg(s, PopupMsg.msgType.DATA_REQUEST_ERR) }, s.Messages);
             }
         }
 
@@ -317,7 +335,7 @@ namespace ObsaNo.Tests
                 return t.GetField(field, Any).GetValue(o);
             }
 
-            void Answer(Control text, string answer, Button enter, Button cancel)
+            void Answer(Control text, string answer, Button enter, Button cancel, Action typed = null)
             {
                 Seen.Add(text.Text);
                 if (answer == null)
@@ -326,14 +344,14 @@ namespace ObsaNo.Tests
                     return;
                 }
                 text.Text = answer;
+                if (typed != null) typed();
                 enter.PerformClick();
             }
 
             void Tick()
             {
-                var open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray();
-                if (Environment.GetEnvironmentVariable("CCSDEBUG") != null) Console.Error.WriteLine("TICK " + busy + " " + Answers.Count + " " + string.Join(",", open.Select(f => f.GetType().Name + ":" + f.Text)));
                 if (busy || Answers.Count == 0) return;
+                var open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray();
                 if (open.Any(f => f.GetType().GetField("msgbox_text", Any) != null)) return;
                 busy = true;
                 try
@@ -342,13 +360,9 @@ namespace ObsaNo.Tests
                     {
                         if (f is Keyboard_Char)
                         {
-                            var text = (TextBox)Get(f, "TxtBx_CharText");
-                            string answer = Answers.Dequeue();
-                            Seen.Add(text.Text);
-                            if (answer == null) { ((Button)Get(f, "BtnKey_cancel")).PerformClick(); break; }
-                            text.Text = answer;
-                            f.GetType().GetProperty("CursorPos", Any).SetValue(f, answer.Length);   // as a key press does (Enter on/off)
-                            ((Button)Get(f, "BtnKey_enter")).PerformClick();
+                            // the cursor set as a key press sets it (Enter is off while the text is empty)
+                            Answer((TextBox)Get(f, "TxtBx_CharText"), Answers.Dequeue(), (Button)Get(f, "BtnKey_enter"), (Button)Get(f, "BtnKey_cancel"),
+                                () => f.GetType().GetProperty("CursorPos", Any).SetValue(f, ((TextBox)Get(f, "TxtBx_CharText")).TextLength));
                             break;
                         }
                         if (f is Keyboard)
