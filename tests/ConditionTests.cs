@@ -12,12 +12,6 @@ namespace ObsaNo.Tests
         static readonly string OutOfRange = WordsList.Msg[CommonDef.LANG_TYPE.LANG_EN][PopupMsg.msgType.OUT_RANGE_DATA];
         static readonly string SettingErr = WordsList.Msg[CommonDef.LANG_TYPE.LANG_EN][PopupMsg.msgType.DATA_SETTING_ERR];
 
-        /// <summary>A radio button of the window through its handler (see the Mono quirk in the brief).</summary>
-        static void Radio(Session s, string name)
-        {
-            s.Call(name + "_Click", s.Field<object>(name), EventArgs.Empty);
-        }
-
         static bool Checked(Session s, string name)
         {
             return s.Get(f => s.Field<Control>(name) is RadioButton ? s.Field<RadioButton>(name).Checked : s.Field<CheckBox>(name).Checked);
@@ -60,7 +54,7 @@ namespace ObsaNo.Tests
                 Assert.True(Checked(s, "rdBtnMaskAuto"));
                 foreach (string mode in modes)
                 {
-                    Radio(s, mode);
+                    s.ClickRadio(mode);
                     Assert.Equal(all.Select(n => n == mode), all.Select(n => Checked(s, n)));
                     // read back from the instrument
                     s.Do(f => { foreach (string n in all) s.Field<RadioButton>(n).Checked = false; });
@@ -79,16 +73,16 @@ namespace ObsaNo.Tests
             {
                 Assert.True(Checked(s, "rdBtn_Preset_None"));
                 Assert.False(s.Get(f => s.Field<Control>("pnl_ToleranceDLaCH").Visible));
-                Radio(s, "rdBtn_Preset_A");
+                s.ClickRadio("rdBtn_Preset_A");
                 Assert.True(s.Get(f => s.Field<Control>("pnl_ToleranceDLaCH").Visible && s.Field<Control>("pnl_ColorMode").Visible));
                 s.Click("Checkbox_ToleranceDL");     // set A holds ΔL on
                 foreach (var step in new[] { Tuple.Create("rdBtn_Preset_B", false), Tuple.Create("rdBtn_Preset_C", false), Tuple.Create("rdBtn_Preset_A", true) })
                 {
-                    Radio(s, step.Item1);
+                    s.ClickRadio(step.Item1);
                     Assert.Equal(presets.Select(n => n == step.Item1), presets.Select(n => Checked(s, n)));
                     Assert.Equal(step.Item2, Checked(s, "Checkbox_ToleranceDL"));
                 }
-                Radio(s, "rdBtn_Preset_None");
+                s.ClickRadio("rdBtn_Preset_None");
                 Assert.Equal(presets.Select(n => n == "rdBtn_Preset_None"), presets.Select(n => Checked(s, n)));
                 Assert.False(s.Get(f => s.Field<Control>("pnl_ToleranceDLaCH").Visible || s.Field<Control>("pnl_ColorMode").Visible));
                 Assert.Empty(s.Messages);
@@ -101,7 +95,7 @@ namespace ObsaNo.Tests
             using (var s = new Session("CR10"))
             {
                 Assert.True(Checked(s, "rdBtn_Ave_Disable"));
-                Radio(s, "rdBtn_Ave_Enable");
+                s.ClickRadio("rdBtn_Ave_Enable");
                 Assert.True(Checked(s, "rdBtn_Ave_Enable") && !Checked(s, "rdBtn_Ave_Disable"));
                 Assert.True(s.Get(f => s.Field<Control>("txtBxAveNumber").Enabled));
                 Keypad(s, "txtBxAveNumber", "5");
@@ -111,20 +105,20 @@ namespace ObsaNo.Tests
                 Assert.Equal("05", Text(s, "txtBxAveNumber"));
                 Assert.Equal(new[] { OutOfRange }, s.Messages);
 
-                Radio(s, "rdBtn_Preset_A");                   // set A: its own averaging (off, 3)
+                s.ClickRadio("rdBtn_Preset_A");                   // set A: its own averaging (off, 3)
                 Assert.True(Checked(s, "rdBtn_Ave_Disable"));
                 Assert.Equal("03", Text(s, "txtBxAveNumber"));
-                Radio(s, "rdBtn_Ave_Enable");
+                s.ClickRadio("rdBtn_Ave_Enable");
                 Keypad(s, "txtBxAveNumber", "12");
-                Radio(s, "rdBtn_Preset_None");                // both read back from the instrument
+                s.ClickRadio("rdBtn_Preset_None");                // both read back from the instrument
                 Assert.True(Checked(s, "rdBtn_Ave_Enable"));
                 Assert.Equal("05", Text(s, "txtBxAveNumber"));
-                Radio(s, "rdBtn_Preset_A");
+                s.ClickRadio("rdBtn_Preset_A");
                 Assert.True(Checked(s, "rdBtn_Ave_Enable"));
                 Assert.Equal("12", Text(s, "txtBxAveNumber"));
-                Radio(s, "rdBtn_Ave_Disable");
-                Radio(s, "rdBtn_Preset_B");
-                Radio(s, "rdBtn_Preset_A");
+                s.ClickRadio("rdBtn_Ave_Disable");
+                s.ClickRadio("rdBtn_Preset_B");
+                s.ClickRadio("rdBtn_Preset_A");
                 Assert.True(Checked(s, "rdBtn_Ave_Disable") && !s.Get(f => s.Field<Control>("txtBxAveNumber").Enabled));
                 Assert.Equal(new[] { OutOfRange }, s.Messages);
             }
@@ -148,20 +142,20 @@ namespace ObsaNo.Tests
                 Assert.Equal("0.0", Text(s, "txtBxToleranceDL"));
 
                 // set A: every limit; ΔC and ΔH in L*C*h
-                Radio(s, "rdBtn_Preset_A");
+                s.ClickRadio("rdBtn_Preset_A");
                 // keys typed, limit shown (the keypad takes one decimal)
                 var limits = new[] { Tuple.Create("DE", "0.85", "0.8"), Tuple.Create("DL", "0.5", "0.5"), Tuple.Create("Da", "1.2", "1.2"),
                     Tuple.Create("Db", "3", "3.0"), Tuple.Create("DC", "10.5", "10.5"), Tuple.Create("DH", "0.1", "0.1") };
                 foreach (var l in limits)
                 {
-                    if (l.Item1 == "DC") Radio(s, "rdBtn_Tolerance_LCh");
+                    if (l.Item1 == "DC") s.ClickRadio("rdBtn_Tolerance_LCh");
                     if (!Checked(s, "Checkbox_Tolerance" + l.Item1)) s.Click("Checkbox_Tolerance" + l.Item1);
                     Keypad(s, "txtBxTolerance" + l.Item1, l.Item2);
                 }
-                Radio(s, "rdBtn_Preset_None");                // read back from the instrument
+                s.ClickRadio("rdBtn_Preset_None");                // read back from the instrument
                 Assert.False(Checked(s, "Checkbox_ToleranceDE"));
                 Assert.Equal("2.5", Text(s, "txtBxToleranceDE"));
-                Radio(s, "rdBtn_Preset_A");
+                s.ClickRadio("rdBtn_Preset_A");
                 foreach (var l in limits)
                 {
                     Assert.True(Checked(s, "Checkbox_Tolerance" + l.Item1), l.Item1);
@@ -185,18 +179,18 @@ namespace ObsaNo.Tests
         {
             using (var s = new Session("CR10"))
             {
-                Radio(s, "rdBtn_Tolerance_LCh");              // not with preset None
+                s.ClickRadio("rdBtn_Tolerance_LCh");              // not with preset None
                 Assert.True(Checked(s, "rdBtn_Tolerance_Lab") && !Checked(s, "rdBtn_Tolerance_LCh"));
-                Radio(s, "rdBtn_Preset_A");
+                s.ClickRadio("rdBtn_Preset_A");
                 s.Click("Checkbox_ToleranceDa");
-                Radio(s, "rdBtn_Tolerance_LCh");
+                s.ClickRadio("rdBtn_Tolerance_LCh");
                 AssertColourSpace(s, true);
                 Assert.True(Checked(s, "Checkbox_ToleranceDa"));
-                Radio(s, "rdBtn_Preset_B");
+                s.ClickRadio("rdBtn_Preset_B");
                 AssertColourSpace(s, false);
-                Radio(s, "rdBtn_Preset_A");                   // read back from the instrument
+                s.ClickRadio("rdBtn_Preset_A");                   // read back from the instrument
                 AssertColourSpace(s, true);
-                Radio(s, "rdBtn_Tolerance_Lab");
+                s.ClickRadio("rdBtn_Tolerance_Lab");
                 AssertColourSpace(s, false);
                 Assert.True(Checked(s, "Checkbox_ToleranceDa"));
                 Assert.Empty(s.Messages);
@@ -208,11 +202,11 @@ namespace ObsaNo.Tests
         {
             using (var s = new Session("CR10"))
             {
-                Radio(s, "rdBtn_Preset_A");
+                s.ClickRadio("rdBtn_Preset_A");
                 s.Do(f => s.Field<Control>("txtBxToleranceDH").Text = "");
-                Radio(s, "rdBtn_Ave_Enable");
+                s.ClickRadio("rdBtn_Ave_Enable");
                 s.Click("Checkbox_ToleranceDL");
-                Radio(s, "rdBtn_Tolerance_LCh");
+                s.ClickRadio("rdBtn_Tolerance_LCh");
                 Keypad(s, "txtBxAveNumber", "4");
                 Assert.Equal(new[] { SettingErr, SettingErr, SettingErr, SettingErr }, s.Messages);
                 Assert.Equal(new[] { false, false, false }, new[] { "rdBtn_Ave_Enable", "Checkbox_ToleranceDL", "rdBtn_Tolerance_LCh" }.Select(n => Checked(s, n)));
@@ -227,13 +221,13 @@ namespace ObsaNo.Tests
         {
             using (var s = new Session("CR10", options: fail))
             {
-                if (presetA) Radio(s, "rdBtn_Preset_A");
+                if (presetA) s.ClickRadio("rdBtn_Preset_A");
                 else
                 {
-                    Radio(s, "rdBtnMask8av");
-                    Radio(s, "rdBtn_Preset_A");
+                    s.ClickRadio("rdBtnMask8av");
+                    s.ClickRadio("rdBtn_Preset_A");
                 }
-                Radio(s, "rdBtn_Ave_Enable");
+                s.ClickRadio("rdBtn_Ave_Enable");
                 s.Click(presetA ? "Checkbox_ToleranceDL" : "Checkbox_ToleranceDE");
                 Keypad(s, presetA ? "txtBxToleranceDL" : "txtBxToleranceDE", "4");
                 Keypad(s, "txtBxAveNumber", "6");

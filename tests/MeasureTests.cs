@@ -89,11 +89,6 @@ namespace ObsaNo.Tests
             });
         }
 
-        static void RadioClick(Session s, string radio)
-        {
-            s.Call(radio + "_Click", s.Field<object>(radio), EventArgs.Empty);
-        }
-
         /// <summary>Registers user-index patterns and a colour chart in the instrument, then the program reads them as at start-up.</summary>
         static void SetUpUserIndexAndChart(Session s)
         {
@@ -226,11 +221,11 @@ namespace ObsaNo.Tests
                 string folder = null;
                 AnswerFolderDialog(s, () => folder);
                 // the folder dialog cancelled while no folder is set: saving stays off
-                RadioClick(s, "rdBtnFileSaveEnable");
+                s.ClickRadio("rdBtnFileSaveEnable");
                 Assert.False(s.Get(f => f.rdBtnFileSaveEnable.Checked));
                 folder = Path.Combine(s.Dir, "csv");
                 Directory.CreateDirectory(folder);
-                RadioClick(s, "rdBtnFileSaveEnable");
+                s.ClickRadio("rdBtnFileSaveEnable");
                 Assert.True(s.Get(f => f.rdBtnFileSaveEnable.Checked && s.Field<Control>("btnFileSaveFolder").Enabled));
                 Assert.Equal(folder, Text(s, "lblFileSaveFolderPath"));
 
@@ -277,7 +272,7 @@ namespace ObsaNo.Tests
                 string folder = Path.Combine(s.Dir, "csv");
                 Directory.CreateDirectory(folder);
                 AnswerFolderDialog(s, () => folder);
-                RadioClick(s, "rdBtnFileSaveEnable");
+                s.ClickRadio("rdBtnFileSaveEnable");
                 Directory.Delete(folder);
                 folder = Path.Combine(s.Dir, "csv2");
                 Directory.CreateDirectory(folder);
@@ -289,7 +284,7 @@ namespace ObsaNo.Tests
                 Assert.Equal("001", Text(s, "lbl_CR20Mes_Times"));
                 Assert.Single(Directory.GetFiles(folder, "*.csv", SearchOption.AllDirectories));
                 // saving off: the next reading writes nothing
-                RadioClick(s, "rdBtnFileSaveDisable");
+                s.ClickRadio("rdBtnFileSaveDisable");
                 NextSecond();
                 Measure(s);
                 Assert.Equal("002", Text(s, "lbl_CR20Mes_Times"));
@@ -336,10 +331,10 @@ namespace ObsaNo.Tests
                 Near(l2[0], Text(s, "Lbl_CR20Sample_Lab_L"));
                 Assert.False(s.Get(f => f.btnAverageRetry.Enabled));
                 // average view: the instrument's values of the mean XYZ of the two readings left
-                RadioClick(s, "rdBtn_Average");
+                s.ClickRadio("rdBtn_Average");
                 Assert.Equal("AVG 002", Text(s, "lbl_CR20Mes_Times"));
                 for (int i = 0; i < 3; i++) Near(ave[i], Text(s, new[] { "Lbl_CR20Sample_Lab_L", "Lbl_CR20Sample_Lab_a", "Lbl_CR20Sample_Lab_b" }[i]));
-                RadioClick(s, "rdBtn_LatestMeas");
+                s.ClickRadio("rdBtn_LatestMeas");
                 Assert.Equal("002", Text(s, "lbl_CR20Mes_Times"));
                 Near(l2[1], Text(s, "Lbl_CR20Sample_Lab_a"));
                 s.Click("btnAverageReset");
@@ -350,7 +345,7 @@ namespace ObsaNo.Tests
             using (var s = Open("CR10"))
             {
                 // a CR10 series is an average of n readings (averaging on, 3)
-                RadioClick(s, "rdBtn_Ave_Enable");
+                s.ClickRadio("rdBtn_Ave_Enable");
                 Measure(s);
                 Measure(s);
                 Measure(s);
@@ -369,7 +364,7 @@ namespace ObsaNo.Tests
                 Measure(s);
                 // Save Avg. needs saving on the PC
                 Assert.False(s.Get(f => f.btn_AveSave.Enabled));
-                RadioClick(s, "rdBtnFileSaveEnable");
+                s.ClickRadio("rdBtnFileSaveEnable");
                 Assert.True(s.Get(f => f.btn_AveSave.Enabled));
                 Measure(s);
                 s.Click("btnAverageRetry");
@@ -450,7 +445,7 @@ namespace ObsaNo.Tests
                 else
                 {
                     string radio = model == "CR10" ? "rdBtn_CR10LCh" : "rdBtn_BC10BCU";
-                    RadioClick(s, radio);
+                    s.ClickRadio(radio);
                     Assert.True(s.Field<RadioButton>(radio).Checked);
                 }
                 // the other pages are closed to the user while trigger mode is on
@@ -492,11 +487,11 @@ namespace ObsaNo.Tests
             {
                 Measure(s);
                 // the target was taken with the MAV mask; the user sets SAV
-                RadioClick(s, "rdBtnMask3av");
+                s.ClickRadio("rdBtnMask3av");
                 Measure(s);
                 Assert.Equal(new[] { Status(MesStatusCtrl.StatusType.ERR_MASK_DIFF_TARGET_MAV) }, s.Messages);
                 Assert.Equal("", Text(s, "Lbl_SampleDE"));
-                RadioClick(s, "rdBtnMask8av");
+                s.ClickRadio("rdBtnMask8av");
                 Measure(s);
                 Near(Math.Round(Lab(S[1])[2], 1) - Math.Round(Lab(S[0])[2], 1), Text(s, "Lbl_SampleDb"));
             }

@@ -131,6 +131,15 @@ namespace ObsaNo.Tests
             });
         }
 
+        /// <summary>
+        /// A radio button of the window through its click handler: Mono flips a radio button's check before
+        /// Click even with AutoCheck off, so a simulated click would find it already set.
+        /// </summary>
+        public void ClickRadio(string radio, string handler = null)
+        {
+            Call(handler ?? radio + "_Click", Field<object>(radio), EventArgs.Empty);
+        }
+
         /// <summary>Calls a method of the window (a handler, or the code a dialog returns to).</summary>
         public object Call(string method, params object[] args)
         {

@@ -26,12 +26,6 @@ namespace ObsaNo.Tests
         /// <summary>The stand-in's stored value, read back as the program reads it.</summary>
         static uint Stored(Session s, Setting get) { return BitConverter.ToUInt32(Exchange(s, get), 0); }
 
-        /// <summary>A radio button's click handler (Mono flips radio buttons on PerformClick, see the brief).</summary>
-        static void Radio(Session s, string button, string handler = null)
-        {
-            s.Call(handler ?? button + "_Click", s.Field<object>(button), EventArgs.Empty);
-        }
-
         static string Text(Session s, string control) { return s.Get(f => s.Field<Control>(control).Text); }
 
         /// <summary>Whether each of the window's radio buttons / check boxes is checked.</summary>
@@ -136,12 +130,12 @@ namespace ObsaNo.Tests
             using (var s = new Session(model))
             {
                 Assert.Equal("Exit", Text(s, "BtnExit").Trim());
-                Radio(s, button);
+                s.ClickRadio(button);
                 Assert.Equal((uint)lang, Stored(s, new Lang()));
                 Assert.Equal(lang, s.Get(f => f.LangInfo));
                 Assert.Equal(exit, Text(s, "BtnExit").Trim());
                 Assert.Equal(save, Text(s, "chkBx_data_save").Trim());
-                Radio(s, "rdBtn_Language_English");
+                s.ClickRadio("rdBtn_Language_English");
                 Assert.Equal((uint)CommonDef.LANG_TYPE.LANG_EN, Stored(s, new Lang()));
                 Assert.Equal("Exit", Text(s, "BtnExit").Trim());
                 Assert.Equal(new[] { true, false }, Checked(s, "rdBtn_Language_English", button));
@@ -161,7 +155,7 @@ namespace ObsaNo.Tests
                 Exchange(s, off, true);                      // the instrument's clock is wrong
                 s.Click("btnDateTime");                      // "Get Instrument Date" is selected after start
                 Assert.Equal(new[] { "2001/02/03", "04:05" }, new[] { Text(s, "Lbl_SettingDate"), Text(s, "Lbl_SettingTime") });
-                Radio(s, "rdBtn_GetClock");                  // "Set PC Date to Instr."
+                s.ClickRadio("rdBtn_GetClock");                  // "Set PC Date to Instr."
                 s.Click("btnDateTime");
                 Assert.Equal(new[] { Msg(PopupMsg.msgType.DATE_CHANGE) }, s.Messages);
                 var shown = DateTime.ParseExact(Text(s, "Lbl_SettingDate") + " " + Text(s, "Lbl_SettingTime"), "yyyy/MM/dd HH:mm", CultureInfo.InvariantCulture);
@@ -181,22 +175,22 @@ namespace ObsaNo.Tests
         {
             using (var s = new Session(model))
             {
-                Radio(s, "rdBtnBuzzerOff");
+                s.ClickRadio("rdBtnBuzzerOff");
                 Assert.Equal((uint)Buzzer.BUZZER_STATE.BUZZER_STATE_OFF, Stored(s, new Buzzer()));
                 Assert.Equal(new[] { true, false }, Checked(s, "rdBtnBuzzerOff", "rdBtnBuzzerOn"));
-                Radio(s, "rdBtnBuzzerOn");
+                s.ClickRadio("rdBtnBuzzerOn");
                 Assert.Equal((uint)Buzzer.BUZZER_STATE.BUZZER_STATE_ON, Stored(s, new Buzzer()));
 
-                Radio(s, "rdBtnLEDOn10sec");
+                s.ClickRadio("rdBtnLEDOn10sec");
                 Assert.Equal((uint)Led.LED_STATE.LED_STATE_10SECEND, Stored(s, new Led()));
-                Radio(s, "rdBtnLEDOff");
+                s.ClickRadio("rdBtnLEDOff");
                 Assert.Equal((uint)Led.LED_STATE.LED_STATE_OFF, Stored(s, new Led()));
-                Radio(s, "Rbtn_LEDOn", "rdBtnLEDOn_Click");
+                s.ClickRadio("Rbtn_LEDOn", "rdBtnLEDOn_Click");
                 Assert.Equal((uint)Led.LED_STATE.LED_STATE_AUTO, Stored(s, new Led()));
                 Assert.Equal(new[] { true, false, false }, Checked(s, "Rbtn_LEDOn", "rdBtnLEDOff", "rdBtnLEDOn10sec"));
 
                 foreach (var b in new[] { "None", "30Min", "60Min", "10Min" })
-                    Radio(s, "rdBtnAutoPowerOff" + b);
+                    s.ClickRadio("rdBtnAutoPowerOff" + b);
                 Assert.Equal((uint)AutoPowerOff.POWER_OFF_TIME.MIN_10, Stored(s, new AutoPowerOff()));
                 Assert.Equal(new[] { false, true, false, false }, Checked(s, "rdBtnAutoPowerOffNone", "rdBtnAutoPowerOff10Min", "rdBtnAutoPowerOff30Min", "rdBtnAutoPowerOff60Min"));
                 Assert.Empty(s.Messages);
@@ -235,13 +229,13 @@ namespace ObsaNo.Tests
         {
             using (var s = new Session("CR10", options: "fail=ER01:DBSS,DMVS,DLNS,DDTS"))
             {
-                Radio(s, "rdBtnBuzzerOn");             // already so: nothing is sent, so nothing is refused
-                Radio(s, "rdBtn_Language_English");
+                s.ClickRadio("rdBtnBuzzerOn");             // already so: nothing is sent, so nothing is refused
+                s.ClickRadio("rdBtn_Language_English");
                 Assert.Empty(s.Messages);
-                Radio(s, "rdBtnBuzzerOff");
+                s.ClickRadio("rdBtnBuzzerOff");
                 s.Click("chkBx_data_save");
-                Radio(s, "rdBtn_Language_Japanese");
-                Radio(s, "rdBtn_GetClock");
+                s.ClickRadio("rdBtn_Language_Japanese");
+                s.ClickRadio("rdBtn_GetClock");
                 s.Do(f => s.Field<Label>("Lbl_SettingDate").Text = "");
                 s.Click("btnDateTime");
                 Assert.Equal(Enumerable.Repeat(Msg(PopupMsg.msgType.DATA_SETTING_ERR), 4), s.Messages);
@@ -261,13 +255,13 @@ namespace ObsaNo.Tests
             {
                 Assert.True(s.Get(f => s.Field<Panel>("pnl_LegacyMode").Visible));   // on the settings page shown first
                 Assert.Equal(new[] { false, true }, Checked(s, "rdBn_LegacyMode_ON", "rdBn_LegacyMode_OFF"));
-                Radio(s, "rdBn_LegacyMode_ON");
+                s.ClickRadio("rdBn_LegacyMode_ON");
                 Assert.Equal((uint)LegacyMode.MODE.ON, Stored(s, new LegacyMode()));
                 Assert.Equal(new[] { true, false }, Checked(s, "rdBn_LegacyMode_ON", "rdBn_LegacyMode_OFF"));
                 s.Do(f => f.Tab_Control.SelectedTab = s.Field<TabPage>("Tab_Mes_BC10"));
                 Assert.True(s.Get(f => f.lbl_BC10MesLegacyMode_Title.Visible));
                 s.Do(f => f.Tab_Control.SelectedTab = f.Tab_Setting_BC10);
-                Radio(s, "rdBn_LegacyMode_OFF");
+                s.ClickRadio("rdBn_LegacyMode_OFF");
                 Assert.Equal((uint)LegacyMode.MODE.OFF, Stored(s, new LegacyMode()));
                 s.Do(f => f.Tab_Control.SelectedTab = s.Field<TabPage>("Tab_Mes_BC10"));
                 Assert.False(s.Get(f => f.lbl_BC10MesLegacyMode_Title.Visible));

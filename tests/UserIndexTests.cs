@@ -51,12 +51,6 @@ namespace ObsaNo.Tests
             }
         }
 
-        /// <summary>A radio button through its handler (the Mono quirk in the brief).</summary>
-        static void Radio(Session s, string name)
-        {
-            s.Call(name + "_Click", s.Field<object>(name), EventArgs.Empty);
-        }
-
         static void Pattern(Session s, int n)
         {
             s.Call(n == 1 ? "Btn_UISetting_Pattern1_Click" : n == 2 ? "Btn_UISetting_Pattern2_Click" : "rdBtn_UISetting_Pattern" + n + "_Click",
@@ -100,7 +94,7 @@ namespace ObsaNo.Tests
         /// </summary>
         static void Fill(Session s, bool on, string name, string formula, params string[] classes)
         {
-            Radio(s, on ? "rdBtn_UISetting_Enable" : "rdBtn_UISetting_Disable");
+            s.ClickRadio(on ? "rdBtn_UISetting_Enable" : "rdBtn_UISetting_Disable");
             s.Call("SetIndexName", name);
             s.Call("SetIndexFomula", formula);
             for (int i = 0; i < classes.Length; i++)
@@ -177,7 +171,7 @@ namespace ObsaNo.Tests
             using (var s = Start())
             {
                 Tab(s, "Tab_UI_Setting_CR20");
-                Radio(s, "rdBtn_UISetting_Enable");
+                s.ClickRadio("rdBtn_UISetting_Enable");
                 CharKeyboard(s, "TxBx_UISetting_IndexName", "CHROMATIC");     // the keyboard stops at 8 characters
                 // function keys insert their brackets and leave the cursor inside; the cursor key steps out
                 Dialog<UI_Keyboard>(s, "TxtBx_UISetting_IndexCalc", "BtnKeySQRT", "BtnKeyPOW", "BtnKeyA", "BtnKeyCursorRight", "BtnKeyPlus", "BtnKeyPOW", "BtnKeyB", "BtnKeyEnter");
