@@ -523,9 +523,9 @@ namespace ObsaNo
                 }
 
                 // 標準表色系はモデルで決まっているので、デーフォルトの設定値で詰める
-                for (COLOR_MODE i = COLOR_MODE.Lab; i <= COLOR_MODE.Yxy; i++)
+                for (COLOR_MODE i = COLOR_MODE.Lab; i <= COLOR_MODE.WTY; i++)
                 {
-                    // Every mode from Lab to Yxy must have an entry in ColorModeToVri, or the
+                    // Every mode from Lab to WTY must have an entry in ColorModeToVri, or the
                     // dictionary lookup throws.
                     Identification.VARIATION mask = MesDataBase.ColorModeToVri[i];
                     if ((this.Variation & mask) == mask)

@@ -568,6 +568,7 @@ namespace ObsaNo
             // 
             this.Pnl_CR20ColorSpectra.BackColor = System.Drawing.Color.Transparent;
             this.Pnl_CR20ColorSpectra.Controls.Add(this.comboBox_CR20ColorSpectra);
+            this.Pnl_CR20ColorSpectra.Enabled = false;
             this.Pnl_CR20ColorSpectra.Location = new System.Drawing.Point(8, 62);
             this.Pnl_CR20ColorSpectra.Name = "Pnl_CR20ColorSpectra";
             this.Pnl_CR20ColorSpectra.Size = new System.Drawing.Size(500, 42);
@@ -1996,6 +1997,7 @@ namespace ObsaNo
             this.Pnl_BC10ColorSpectra.Controls.Add(this.rdBtn_BC10Lab);
             this.Pnl_BC10ColorSpectra.Controls.Add(this.rdBtn_BC10BCU);
             this.Pnl_BC10ColorSpectra.Controls.Add(this.rdBtn_BC10BCULab);
+            this.Pnl_BC10ColorSpectra.Enabled = false;
             this.Pnl_BC10ColorSpectra.Location = new System.Drawing.Point(8, 155);
             this.Pnl_BC10ColorSpectra.Name = "Pnl_BC10ColorSpectra";
             this.Pnl_BC10ColorSpectra.Size = new System.Drawing.Size(340, 45);

@@ -55,7 +55,7 @@ namespace ObsaNo
         /// </summary>
         public static class ColorMode
         {
-            public const COLOR_MODE LCHaB = COLOR_MODE.LCh;
+            public const COLOR_MODE LCHaB = COLOR_MODE.Lab;
         }
         // =============================================================================================
         // 

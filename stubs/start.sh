@@ -33,9 +33,9 @@ echo "instrument stand-in: $MODEL; measure button: echo press > $RUN/press"
 
 export OBSANO_PORT="$RUN/app" OBSANO_VOLUME="$RUN/volume" LD_PRELOAD="$PWD/stubs/bin/ttyshim.so" MONO_IOMAP=all
 # libgdiplus sometimes crashes while the splash thread and the main window draw text at once:
-# a start that dies by a signal within its first 20 s is tried again (3 tries).
+# a start that dies by a signal within its first 20 s is tried again (5 tries).
 run() {
-    for _ in 1 2 3; do
+    for _ in 1 2 3 4 5; do
         START=$SECONDS; rc=0; mono "$EXE" || rc=$?
         [ $rc -gt 128 ] && [ $((SECONDS - START)) -lt 20 ] || return $rc
         echo "program crashed while starting (libgdiplus); starting again"

@@ -28,6 +28,25 @@ namespace ObsaNo.Tests
             s.Messages.Clear();
         }
 
+        /// <summary>Measures on the measuring page with the PC (on the CR10 then writes the target), then comes back to the data page.</summary>
+        static void Measure(Session s, int times, bool saveTarget = false)
+        {
+            s.Do(f => f.Tab_Control.SelectedTab = f.Tab_Control.TabPages.Cast<TabPage>().First(p => p.Name.StartsWith("Tab_Mes")));
+            for (int i = 0; i < times; i++)
+            {
+                s.WaitFor(f => f.btnMeasure.Enabled && f.btnMeasure.Visible);
+                s.Click("btnMeasure");
+            }
+            if (saveTarget) s.Click("btn_TargetSave");
+            s.Do(f => f.Tab_Control.SelectedIndex = f.Tab_Control.TabPages.Count - 1);
+        }
+
+        /// <summary>The CR10 record's target values that are black (the others greyed), in L a b C h order.</summary>
+        static string Black(Session s)
+        {
+            return s.Get(f => string.Concat("Lab".Concat("Ch").Where(n => s.Field<Label>("Lbl_DL_Target_" + n).ForeColor == System.Drawing.Color.Black)));
+        }
+
         static void Select(Session s, int folder, int sample = -1)
         {
             s.Do(f => f.Dgv_TargetList.CurrentCell = f.Dgv_TargetList.Rows[folder].Cells["TargetList_Date"]);
@@ -77,8 +96,22 @@ namespace ObsaNo.Tests
                 Assert.Equal(first, Text(s, label));
                 Select(s, 0, 1);
                 Assert.Equal(second, Text(s, label));
-                if (model == "CR10") Assert.Equal("53.2", Text(s, "Lbl_DL_Target_L"));
+                if (model == "CR20") Assert.All(new[] { "Lbl_Sample_XYZ_X", "Lbl_Sample_WTY_W" }, n => Assert.True(s.InsideWindow(n), n));
                 Assert.Empty(s.Messages);
+                if (model == "CR10")
+                {
+                    // a record taken in L*a*b* greys C* h (and ΔC ΔH); one taken in L*C*h (preset A), saved as a target, greys a* b*
+                    Assert.Equal("53.2", Text(s, "Lbl_DL_Target_L"));
+                    Assert.Equal("Lab", Black(s));
+                    Assert.Equal(new[] { true, false }, s.Get(f => new[] { f.Lbl_Sample_Da, f.Lbl_Sample_DC }.Select(l => l.ForeColor == System.Drawing.Color.Black).ToArray()));
+                    s.ClickRadio("rdBtn_Preset_A");
+                    s.ClickRadio("rdBtn_Tolerance_LCh");
+                    Measure(s, 1, true);
+                    Assert.Equal(new[] { Msg(PopupMsg.msgType.SAVE_TARGET), Msg(PopupMsg.msgType.TARGET_SAVE_SUCCESS) }, s.Messages);
+                    Assert.Equal("7/1000", Text(s, "Lbl_DataList_AllTimes"));
+                    Select(s, 2);
+                    Assert.Equal("LCh", Black(s));
+                }
             }
         }
 
@@ -191,6 +224,7 @@ namespace ObsaNo.Tests
             using (var s = Open(model))
             {
                 Read(s);
+                Measure(s, 2);                   // readings taken with the PC are not stored: the list still matches
                 Select(s, 0, 0);
 
                 s.Answer = DialogResult.No;      // the question declined: nothing goes

@@ -167,6 +167,8 @@ namespace ObsaNo.Tests
                         new { n = "WTY_Y", v = 100 * (1.2985 * S[2][0] - 1.1335 * S[2][2]) / S[2][1] },
                     };
                     foreach (var e in expect) Near(e.v, Text(s, "Lbl_CR20Sample_" + e.n));
+                    // all six colour spaces fit the window (the narrow layout)
+                    Assert.All(new[] { "Lbl_CR20Sample_XYZ_X", "Lbl_CR20Sample_WTY_W" }, n => Assert.True(s.InsideWindow(n), n));
                     Near(x, Text(s, "Lbl_CR20Sample_Yxy_x"), 0.00051);
                     Near(y, Text(s, "Lbl_CR20Sample_Yxy_y_"), 0.00051);
                     Assert.All(new[] { "H", "V", "C" }, c => Assert.NotEqual("", Text(s, "Lbl_CR20Sample_HVC_" + c)));
@@ -426,8 +428,11 @@ namespace ObsaNo.Tests
         {
             using (var s = Open(model))
             {
+                // the display colour space is chosen in trigger mode only
+                string spaces = "Pnl_" + model + "ColorSpectra";
+                Assert.False(s.Get(f => s.Field<Panel>(spaces).Enabled));
                 s.Click("ckb_Trigger");
-                Assert.True(s.Get(f => f.ckb_Trigger.Checked && !f.btnMeasure.Enabled));
+                Assert.True(s.Get(f => f.ckb_Trigger.Checked && !f.btnMeasure.Enabled && s.Field<Panel>(spaces).Enabled));
                 s.Press();
                 s.WaitFor(f => s.Field<Control>(first).Text != "");
                 Near(Lab(S[0])[0], Text(s, first));
@@ -454,7 +459,7 @@ namespace ObsaNo.Tests
                 Assert.Equal(page, s.Get(f => f.Tab_Control.SelectedTab.Name));
                 Assert.Equal(new[] { Msg(PopupMsg.msgType.TRIGGER_TAB_ERR) }, s.Messages);
                 s.Click("ckb_Trigger");
-                s.WaitFor(f => !f.ckb_Trigger.Checked && f.btnMeasure.Enabled);
+                s.WaitFor(f => !f.ckb_Trigger.Checked && f.btnMeasure.Enabled && !s.Field<Panel>(spaces).Enabled);
                 Assert.False(s.Field<System.ComponentModel.BackgroundWorker>("bgw_Trigger").IsBusy);
             }
         }

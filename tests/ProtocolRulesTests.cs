@@ -6,7 +6,7 @@ using Xunit;
 namespace ObsaNo.Tests
 {
     /// <summary>
-    /// Rules of the packet protocol, the stored-data index and the user-index formula syntax that
+    /// Rules of the packet protocol and the stored-data index that
     /// every job rests on; no window or instrument is needed.
     /// </summary>
     public class ProtocolRulesTests
@@ -121,20 +121,6 @@ namespace ObsaNo.Tests
             Assert.True(list.SetIndexDataList(many));
             Assert.Equal(1000u, list.DataNumber);
             Assert.False(list.SetIndexDataList(new byte[2]));
-        }
-
-        [Theory]
-        [InlineData("", true)]
-        [InlineData("L*2+A/B", true)]
-        [InlineData("(L+1.5)*X", true)]
-        [InlineData("ABS(A)+COS(H)", true)]
-        [InlineData("2.3.4", false)]
-        [InlineData("123456+L", false)]
-        [InlineData("0.00012", true)]
-        [InlineData("L++A", false)]
-        public void FormulaSyntaxIsChecked(string formula, bool accepted)
-        {
-            Assert.Equal(accepted, new UI_Algorithm_Checker().CheckFormulaAlgorithm(formula));
         }
     }
 }

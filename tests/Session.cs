@@ -120,6 +120,16 @@ namespace ObsaNo.Tests
             return (T)typeof(MainForm).GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(Form);
         }
 
+        /// <summary>Whether a control of the window lies wholly inside the window's client area (can be seen).</summary>
+        public bool InsideWindow(string control)
+        {
+            return Get(f =>
+            {
+                var c = Field<Control>(control);
+                return f.ClientRectangle.Contains(f.RectangleToClient(c.RectangleToScreen(c.ClientRectangle)));
+            });
+        }
+
         /// <summary>Clicks a button, radio button or check box of the window, through its handler.</summary>
         public void Click(string control)
         {

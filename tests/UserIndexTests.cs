@@ -312,11 +312,14 @@ namespace ObsaNo.Tests
         }
 
         [Theory]
+        [InlineData("", true)]
         [InlineData("SQRT(POW(A)+POW(B))", true)]
         [InlineData("POW2(L,0.5)", true)]
         [InlineData("ABS(A)+ACOS(.5)-ATAN(B/A)", true)]
         [InlineData("LN(Y)*LOG(Y)/EXP(1)", true)]
         [InlineData("12345.1-SIN(H)", false)]      // six digits in one number
+        [InlineData("123456+L", false)]
+        [InlineData("0.00012", true)]
         [InlineData("0.000123", false)]
         [InlineData("2.3.4", false)]               // two dots in one number
         [InlineData("L*", false)]                  // operator at the end

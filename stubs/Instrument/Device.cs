@@ -34,7 +34,7 @@ class Device
 
     const uint STATUS_CAL_NOT_YET = 0x01000000;  // DIIG: white calibration needed
     const uint MES_STATUS_CAL = 0x20;             // measurement status: calibration
-    const uint STATUS_MEMORY_FULL = 0x200;        // DIIG and measurement status: 1000 records stored
+    const uint STATUS_MEMORY_FULL = 0x200;        // DIIG and target-save status: 1000 records stored
     const int RECORDS_MAX = 1000;
     const uint STATUS_CHARGE_NOT_FULL = 0x00800000; // DIIG: battery charge not full (measuring disabled)
 
@@ -176,14 +176,15 @@ class Device
 
     bool Full { get { return menu["DMV"] == 1 && records.Count >= RECORDS_MAX; } }
 
-    /// <summary>A measurement with the instrument (PC command or the measure button); 0 or the status bit that refused it.</summary>
+    /// <summary>
+    /// A measurement with the instrument (PC command or the measure button); 0 or the status bit that refused it.
+    /// It stores no record: the program adds none to its list for a measurement while connected.
+    /// </summary>
     uint Measure()
     {
         if (refuse != 0) return refuse;
         if (needCal) return MES_STATUS_CAL;
-        if (Full) return STATUS_MEMORY_FULL;
         cur = Next();
-        if (menu["DMV"] == 1) AddSample(cur, Now);
         return 0;
     }
 
