@@ -28,7 +28,7 @@ namespace ObsaNo.Tests
             s.Messages.Clear();
         }
 
-        /// <summary>Measures on the measuring page with the PC (on the CR10 then writes the target), then comes back to the data page.</summary>
+        /// <summary>Measures on the measuring page with the PC (then, when asked, writes the CR10 target), then comes back to the data page.</summary>
         static void Measure(Session s, int times, bool saveTarget = false)
         {
             s.Do(f => f.Tab_Control.SelectedTab = f.Tab_Control.TabPages.Cast<TabPage>().First(p => p.Name.StartsWith("Tab_Mes")));
