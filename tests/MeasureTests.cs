@@ -236,7 +236,8 @@ namespace ObsaNo.Tests
                 Measure(s);
 
                 string day = Path.Combine(folder, serial, DateTime.Now.ToString("yyyyMMdd"));
-                string[] files = Directory.GetFiles(folder, "*.csv", SearchOption.AllDirectories).OrderBy(n => n.Substring(n.Length - 6)).ToArray();
+                // CR10: the _S file, then the _T file; the others in time order of their HHmmss names
+                string[] files = Directory.GetFiles(folder, "*.csv", SearchOption.AllDirectories).OrderBy(n => model == "CR10" ? n.Substring(n.Length - 6) : n).ToArray();
                 Assert.Equal(2, files.Length);
                 double[] l1 = Lab(S[0]), l2 = Lab(S[1]);
                 if (model == "CR10")
