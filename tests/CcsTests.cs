@@ -142,18 +142,14 @@ namespace ObsaNo.Tests
                 Assert.Equal("Chart1", s.Get(f => f.lbl_CR20Mes_CCS_DataBase.Text));
 
                 s.Do(f => f.Tab_Control.SelectedTab = s.Field<TabPage>("Tab_Mes_CR20"));
-                s.Click("btnMeasure");
+                s.Measure();
                 s.WaitFor(f => f.Lbl_CR20Sample_CCS_SECOND.Text == "green");
                 Assert.Equal("red", s.Get(f => f.Lbl_CR20Sample_CCS_BEST.Text));
                 Assert.Equal("++", s.Get(f => f.Lbl_CR20Sample_CCS_BEST_NearInfo.Text));   // ΔE*ab above 3
 
                 // a table without a database name is not written
                 s.Do(f => f.Tab_Control.SelectedTab = f.Tab_CCS_Setting_CR20);
-                s.Click("btnDBListClear");
-                d.Answers.Enqueue("c1");
-                s.Click("btnInsertRow");
-                d.Answers.Enqueue("c2");
-                s.Click("btnInsertRow");
+                TableWithoutName(s, d);
                 s.Messages.Clear();
                 s.Click("btnCCS_DataOutput_Trigger");
                 Assert.Equal(new[] { Msg(s, PopupMsg.msgType.SETTING_SAVE), Msg(s, PopupMsg.msgType.INPUT_ERR) + "(" + Word(s, "_ColorListDBName") + ")" }, s.Messages);
@@ -182,11 +178,7 @@ namespace ObsaNo.Tests
                 Assert.Equal(ChartRows.Select(r => "*," + r), Rows(s));
 
                 // no database name: refused before the file dialog
-                s.Click("btnDBListClear");
-                d.Answers.Enqueue("c1");
-                s.Click("btnInsertRow");
-                d.Answers.Enqueue("c2");
-                s.Click("btnInsertRow");
+                TableWithoutName(s, d);
                 s.Messages.Clear();
                 int dialogs = d.Seen.Count;
                 s.Click("btnSaveColorChartDB_Trigger");
@@ -272,6 +264,16 @@ namespace ObsaNo.Tests
         {
             s.Do(f => f.Tab_Control.SelectedTab = f.Tab_CCS_Setting_CR20);
             return new Dialogs(s);
+        }
+
+        /// <summary>The table cleared, then two colours entered and no database name.</summary>
+        static void TableWithoutName(Session s, Dialogs d)
+        {
+            s.Click("btnDBListClear");
+            d.Answers.Enqueue("c1");
+            s.Click("btnInsertRow");
+            d.Answers.Enqueue("c2");
+            s.Click("btnInsertRow");
         }
 
         static void Import(Session s, Dialogs d, string text, System.Text.Encoding encoding = null)

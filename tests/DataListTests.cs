@@ -32,11 +32,7 @@ namespace ObsaNo.Tests
         static void Measure(Session s, int times, bool saveTarget = false)
         {
             s.Do(f => f.Tab_Control.SelectedTab = f.Tab_Control.TabPages.Cast<TabPage>().First(p => p.Name.StartsWith("Tab_Mes")));
-            for (int i = 0; i < times; i++)
-            {
-                s.WaitFor(f => f.btnMeasure.Enabled && f.btnMeasure.Visible);
-                s.Click("btnMeasure");
-            }
+            for (int i = 0; i < times; i++) s.Measure();
             if (saveTarget) s.Click("btn_TargetSave");
             s.Do(f => f.Tab_Control.SelectedIndex = f.Tab_Control.TabPages.Count - 1);
         }

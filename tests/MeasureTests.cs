@@ -57,13 +57,6 @@ namespace ObsaNo.Tests
             return s;
         }
 
-        /// <summary>Measure as the user does: when the status poll has enabled the button again.</summary>
-        static void Measure(Session s)
-        {
-            s.WaitFor(f => f.btnMeasure.Enabled && f.btnMeasure.Visible);
-            s.Click("btnMeasure");
-        }
-
         /// <summary>
         /// Answers the folder dialog (on Mono a CommonDialog form) as the user would: OK with the folder, or Cancel
         /// when it is null. The program's code after ShowDialog runs unchanged.
@@ -124,7 +117,7 @@ namespace ObsaNo.Tests
             {
                 double[] l1 = Lab(S[0]), l2 = Lab(S[1]), l3 = Lab(S[2]);
                 if (model == "CR20") SetUpUserIndexAndChart(s);
-                Measure(s);
+                s.Measure();
                 if (model == "CR10")
                 {
                     // the first reading becomes the target
@@ -137,7 +130,7 @@ namespace ObsaNo.Tests
                     Func<double[], double[]> r = v => v.Select(c => Math.Round(c, 1, MidpointRounding.AwayFromZero)).ToArray();
                     foreach (var sample in new[] { r(l2), r(l3) })
                     {
-                        Measure(s);
+                        s.Measure();
                         double[] t = r(l1);
                         double dl = sample[0] - t[0], da = sample[1] - t[1], db = sample[2] - t[2], dc = sample[3] - t[3];
                         double de = Math.Sqrt(dl * dl + da * da + db * db);
@@ -154,8 +147,8 @@ namespace ObsaNo.Tests
                 }
                 else if (model == "CR20")
                 {
-                    Measure(s);
-                    Measure(s);
+                    s.Measure();
+                    s.Measure();
                     double x = S[2][0] / S[2].Sum(), y = S[2][1] / S[2].Sum();
                     var expect = new[]
                     {
@@ -183,8 +176,8 @@ namespace ObsaNo.Tests
                 }
                 else
                 {
-                    Measure(s);
-                    Measure(s);
+                    s.Measure();
+                    s.Measure();
                     // latest S3; average over the three (the instrument's Lab of the mean XYZ); max / min by Y: S3 / S2
                     double[] ave = Lab(Mean(S));
                     foreach (var row in new[] { new { n = "Sample", v = l3 }, new { n = "SampleAve", v = ave }, new { n = "SampleMax", v = l3 }, new { n = "SampleMin", v = l2 } })
@@ -231,9 +224,9 @@ namespace ObsaNo.Tests
                 Assert.True(s.Get(f => f.rdBtnFileSaveEnable.Checked && s.Field<Control>("btnFileSaveFolder").Enabled));
                 Assert.Equal(folder, Text(s, "lblFileSaveFolderPath"));
 
-                Measure(s);
+                s.Measure();
                 if (model != "CR10") NextSecond();
-                Measure(s);
+                s.Measure();
 
                 string day = Path.Combine(folder, serial, DateTime.Now.ToString("yyyyMMdd"));
                 // CR10: the _S file, then the _T file; the others in time order of their HHmmss names
@@ -279,17 +272,17 @@ namespace ObsaNo.Tests
                 Directory.Delete(folder);
                 folder = Path.Combine(s.Dir, "csv2");
                 Directory.CreateDirectory(folder);
-                Measure(s);
+                s.Measure();
                 Assert.Equal(new[] { Msg(PopupMsg.msgType.SAVE_FOLDER_ERR) }, s.Messages);
                 Assert.Equal(folder, Text(s, "lblFileSaveFolderPath"));
                 Assert.Equal("000", Text(s, "lbl_CR20Mes_Times"));
-                Measure(s);
+                s.Measure();
                 Assert.Equal("001", Text(s, "lbl_CR20Mes_Times"));
                 Assert.Single(Directory.GetFiles(folder, "*.csv", SearchOption.AllDirectories));
                 // saving off: the next reading writes nothing
                 s.ClickRadio("rdBtnFileSaveDisable");
                 NextSecond();
-                Measure(s);
+                s.Measure();
                 Assert.Equal("002", Text(s, "lbl_CR20Mes_Times"));
                 Assert.Single(Directory.GetFiles(folder, "*.csv", SearchOption.AllDirectories));
             }
@@ -312,7 +305,7 @@ namespace ObsaNo.Tests
                 s.Call("TimWhiteCal_Tick", null, EventArgs.Empty);
                 Assert.False(s.Get(f => f.Pnl_WhiteCalibration.Visible || f.btnMesCal.Visible || f.TimWhiteCal.Enabled));
                 // the instrument, calibrated, now measures
-                Measure(s);
+                s.Measure();
                 Near(Lab(S[0])[0], Text(s, valueL));
                 Assert.Empty(s.Messages);
             }
@@ -324,9 +317,9 @@ namespace ObsaNo.Tests
             double[] l1 = Lab(S[0]), l2 = Lab(S[1]), ave = Lab(Mean(S[0], S[1]));
             using (var s = Open("CR20"))
             {
-                Measure(s);
-                Measure(s);
-                Measure(s);
+                s.Measure();
+                s.Measure();
+                s.Measure();
                 Assert.Equal("003", Text(s, "lbl_CR20Mes_Times"));
                 // undo takes the last reading back (once)
                 s.Click("btnAverageRetry");
@@ -349,9 +342,9 @@ namespace ObsaNo.Tests
             {
                 // a CR10 series is an average of n readings (averaging on, 3)
                 s.ClickRadio("rdBtn_Ave_Enable");
-                Measure(s);
-                Measure(s);
-                Measure(s);
+                s.Measure();
+                s.Measure();
+                s.Measure();
                 Assert.Equal("02/03", Text(s, "lblAverage_Count"));
                 s.Click("btnAverageRetry");
                 Assert.Equal("01/03", Text(s, "lblAverage_Count"));
@@ -363,13 +356,13 @@ namespace ObsaNo.Tests
                 string folder = Path.Combine(s.Dir, "csv");
                 Directory.CreateDirectory(folder);
                 AnswerFolderDialog(s, () => folder);
-                Measure(s);
-                Measure(s);
+                s.Measure();
+                s.Measure();
                 // Save Avg. needs saving on the PC
                 Assert.False(s.Get(f => f.btn_AveSave.Enabled));
                 s.ClickRadio("rdBtnFileSaveEnable");
                 Assert.True(s.Get(f => f.btn_AveSave.Enabled));
-                Measure(s);
+                s.Measure();
                 s.Click("btnAverageRetry");
                 Assert.Equal("02", Text(s, "lbl_BC10Mes_Times"));
                 Near(ave[0], Text(s, "Lbl_BC10SampleAve_Lab_L"));
@@ -400,14 +393,14 @@ namespace ObsaNo.Tests
                 s.Click("btnReloadLatestTarget");
                 Assert.Equal(new[] { Msg(PopupMsg.msgType.NO_TARGET) }, s.Messages);
                 Assert.False(s.Get(f => f.btn_TargetSave.Enabled));
-                Measure(s);
+                s.Measure();
                 s.Click("btn_TargetSave");
                 Assert.Equal(new[] { Msg(PopupMsg.msgType.SAVE_TARGET), Msg(PopupMsg.msgType.TARGET_SAVE_SUCCESS) }, s.Messages.Skip(1));
                 s.Click("btnRefleshTarget");
                 Assert.All(target, n => Assert.Equal("", Text(s, n)));
                 Assert.False(s.Get(f => f.btn_TargetSave.Enabled));
                 // a new target S2, not written, then cleared: the call brings back S1 from the instrument
-                Measure(s);
+                s.Measure();
                 Near(Lab(S[1])[1], Text(s, "Lbl_Targeta"));
                 s.Click("btnRefleshTarget");
                 s.Click("btnReloadLatestTarget");
@@ -415,7 +408,7 @@ namespace ObsaNo.Tests
                 for (int i = 0; i < 5; i++) Near(l1[i], Text(s, target[i]));
                 Assert.Equal("MAV", Text(s, "LblTargetMask"));
                 // and the next reading is a difference against it
-                Measure(s);
+                s.Measure();
                 Near(Math.Round(Lab(S[2])[0], 1) - Math.Round(l1[0], 1), Text(s, "Lbl_SampleDL"));
                 Assert.Equal(3, s.Messages.Count);
             }
@@ -479,7 +472,7 @@ namespace ObsaNo.Tests
                     s.Press();
                     s.WaitFor(f => s.Messages.Count > 0);
                 }
-                else Measure(s);
+                else s.Measure();
                 Assert.Equal(new[] { Status(MesStatusCtrl.StatusType.ERR_LOW_XENON) }, s.Messages);
                 Assert.Equal("000", Text(s, "lbl_CR20Mes_Times"));
                 Assert.Equal("", Text(s, "Lbl_CR20Sample_Lab_L"));
@@ -491,14 +484,14 @@ namespace ObsaNo.Tests
         {
             using (var s = Open("CR10"))
             {
-                Measure(s);
+                s.Measure();
                 // the target was taken with the MAV mask; the user sets SAV
                 s.ClickRadio("rdBtnMask3av");
-                Measure(s);
+                s.Measure();
                 Assert.Equal(new[] { Status(MesStatusCtrl.StatusType.ERR_MASK_DIFF_TARGET_MAV) }, s.Messages);
                 Assert.Equal("", Text(s, "Lbl_SampleDE"));
                 s.ClickRadio("rdBtnMask8av");
-                Measure(s);
+                s.Measure();
                 Near(Math.Round(Lab(S[1])[2], 1) - Math.Round(Lab(S[0])[2], 1), Text(s, "Lbl_SampleDb"));
             }
         }

@@ -120,6 +120,13 @@ namespace ObsaNo.Tests
             return (T)typeof(MainForm).GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(Form);
         }
 
+        /// <summary>Measure as the user does, on the measuring page: when the status poll has enabled the button again.</summary>
+        public void Measure()
+        {
+            WaitFor(f => f.btnMeasure.Enabled && f.btnMeasure.Visible);
+            Click("btnMeasure");
+        }
+
         /// <summary>Whether a control of the window lies wholly inside the window's client area (can be seen).</summary>
         public bool InsideWindow(string control)
         {

@@ -108,12 +108,6 @@ namespace ObsaNo.Tests
             s.Click("btn_UISetting_OutPutTrigger");
         }
 
-        static void Measure(Session s)
-        {
-            s.WaitFor(f => f.btnMeasure.Enabled);
-            s.Click("btnMeasure");
-        }
-
         static string[] Titles(Session s)
         {
             return s.Get(f => f.LabelMesTitle_UI.Select(l => l.Text).ToArray());
@@ -232,9 +226,9 @@ namespace ObsaNo.Tests
                 Tab(s, "Tab_Mes_CR20");
                 Assert.Equal(new[] { "CHROMA", "ROOTL", "No Index", "--OFF--", "No Index" }, Titles(s));
                 // samples: C* 104.55 and 14.31, L* 53.24 and 91.69
-                Measure(s);
+                s.Measure();
                 Assert.Equal(new[] { "HI", "7.30", "", "", "" }, Results(s));
-                Measure(s);
+                s.Measure();
                 Assert.Equal(new[] { "MID", "9.58", "", "", "" }, Results(s));
                 Assert.Empty(Messages(s));
             }
@@ -288,7 +282,7 @@ namespace ObsaNo.Tests
                 Assert.Equal("CHROMA", Text(s, "TxBx_UISetting_IndexName"));
 
                 Tab(s, "Tab_Mes_CR20");
-                Measure(s);
+                s.Measure();
                 Assert.Equal(new[] { "CHROMA", "No Index", "No Index", "No Index", "No Index" }, Titles(s));
                 Assert.Equal(new[] { "HI", "", "", "", "" }, Results(s));
             }
