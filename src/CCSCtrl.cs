@@ -388,8 +388,11 @@ namespace ObsaNo
             {
                 CCSMainData.NEAR_INFO retVal;
 
-                // Unlike GetMesDataCCS, there is no try here, so on an empty list the exception
-                // reaches the caller.
+                // An empty list gives SAME, matching the blank name from GetMesDataCCS.
+                if (this.MesData.Count == 0)
+                {
+                    return CCSMainData.NEAR_INFO.SAME;
+                }
                 if (rank == CCSMainData.RANK.BEST)
                 {
                     retVal = this.MesData[0].BestNearInfo;
