@@ -345,7 +345,7 @@ namespace ObsaNo
                         PdcInst.SendFixData.DividedPacketTotal = PdcInst.ReceiveFixData.DividedPacketTotal;
                     }
 
-                } while ((PdcInst.SendFixData.DividedPacketIndex < PdcInst.SendFixData.DividedPacketTotal)
+                } while ((PdcInst.SendFixData.DividedPacketIndex <= PdcInst.SendFixData.DividedPacketTotal)
                              || (PdcInst.ReceiveFixData.DividedPacketIndex < PdcInst.ReceiveFixData.DividedPacketTotal));
 
                 return_value = true;    
