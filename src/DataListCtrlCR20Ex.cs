@@ -56,7 +56,7 @@ namespace ObsaNo
             // receive_packet_data. The setters further down expect exactly this pairing.
             if (!(main_form.uiCtrl.listUiCtrl.GetSampleDetailData(index, ref file_acs_mode, comm_inst, ref ccs_receive_packet_data)))
             {
-                return main_form.CheckRecovery(receive_packet_data);
+                return main_form.CheckRecovery(ccs_receive_packet_data);
             }
             if (!(main_form.ccsCtrl.listCcsCtrl.GetSampleDetailData(index, ref file_acs_mode, comm_inst, ref receive_packet_data)))
             {
