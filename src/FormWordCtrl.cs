@@ -577,7 +577,7 @@ namespace ObsaNo
             {CONTROL_TYPE._ColorName , CHAR_TYPE._9989}, // "色票名"
             {CONTROL_TYPE._Add , CHAR_TYPE._9988}, // "追加"
             {CONTROL_TYPE._Del , CHAR_TYPE._9987}, // "削除"
-            {CONTROL_TYPE._DBListClear , CHAR_TYPE._9983}, // "クリア"
+            {CONTROL_TYPE._DBListClear , CHAR_TYPE._9890}, // "クリア"
             {CONTROL_TYPE._MesDBName , CHAR_TYPE._9994}, // "色票データベース名"
             {CONTROL_TYPE._DataDBName , CHAR_TYPE._9994}, // "色票データベース名"
             {CONTROL_TYPE._Line , CHAR_TYPE._9986},
@@ -604,7 +604,7 @@ namespace ObsaNo
 
             {CONTROL_TYPE._UIRead , CHAR_TYPE._9996}, // "読み出し"
             {CONTROL_TYPE._UISave , CHAR_TYPE._9995}, // "書き込み"
-            {CONTROL_TYPE._AllClear , CHAR_TYPE._9890}, // "全クリア"
+            {CONTROL_TYPE._AllClear , CHAR_TYPE._9983}, // "全クリア"
             {CONTROL_TYPE._UISetting , CHAR_TYPE._9888}, // "ユーザーインデックス設定"
             {CONTROL_TYPE._Specifythedestination , CHAR_TYPE._855 },//請指定保存位置
             {CONTROL_TYPE._TargetList , CHAR_TYPE._859 },//标准色一览

@@ -27,6 +27,7 @@ namespace ObsaNo.Tests
 
                 Import(s, d, Chart);
                 s.Click("btnCCS_DataOutput_Trigger");
+                Assert.Equal(new[] { "Clear", "Clear All" }, s.Get(f => new[] { s.Field<Button>("btnDBListClear").Text, s.Field<Button>("btn_UISetting_AllClear").Text }));
                 s.Click("btnDBListClear");
                 s.Messages.Clear();
                 s.Click("btnCCS_DataInput_Trigger");
