@@ -507,8 +507,8 @@ namespace ObsaNo
             uint errcode = 3; // エラーコード用の変数を初期化
             do
             {
-                // A failed exchange leaves errcode unchanged, so the loop polls again without a
-                // pause; only a reply of 0, 1 or 2 ends the worker.
+                // A failed exchange ends the worker as Abort; otherwise only a reply of 0, 1 or 2
+                // ends the worker.
                 if (commInst.SendReceiveProcess(delete_check_inst, pdc2))
                 {
                     // The first four bytes of the variable part of the reply hold the delete
@@ -542,7 +542,14 @@ namespace ObsaNo
                     // Waits 200 ms between status polls while the device still reports 3.
                     System.Threading.Thread.Sleep(200);
                 }
-            } while (errcode == 3); //通信失敗またはerrcodeが3の場合
+                else
+                {
+                    result.err_type = CheckRecovery(pdc2);
+                    result.result = DialogResult.Abort;
+                    e.Result = result;
+                    return;
+                }
+            } while (errcode == 3); //errcodeが3の場合
         }
         private void bgw_delete_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
