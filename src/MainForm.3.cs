@@ -329,9 +329,9 @@ namespace ObsaNo
                 {
                     panel[i].Left = CalcScaleWidth((i * (topSampleSXsize + labelSampleSXsize)) + topDataXpoint);
                     panel[i].Width = CalcScaleWidth(topSampleSXsize);
-                    // This Top value is not passed through CalcScaleHeight, unlike the other
+                    // This Top value is passed through CalcScaleHeight, like the other
                     // coordinates in this method.
-                    panel[i].Top = this.topDataYpoint + titleDataYsize + panelSampleSXspace;
+                    panel[i].Top = CalcScaleHeight(this.topDataYpoint + titleDataYsize + panelSampleSXspace);
 
                     //測定ラベル
                     for (int j = 0; j < 7; j++)
