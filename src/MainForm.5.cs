@@ -300,11 +300,11 @@ namespace ObsaNo
             // CRX-AppとTesterの違いを反映した要素位置の変更
             int basic_tab = 3;          //Tab_Settings、Tab_Mes、Tab_Data
             int add_tab = 0;
-            if (IsUserIndex)
+            if (IsUserIndex && IsCustomMenu)
             {
                 add_tab++;
             }
-            if (IsCCS)
+            if (IsCCS && IsCustomMenu)
             {
                 add_tab++;
             }
