@@ -795,6 +795,7 @@ namespace ObsaNo
 				{
 					this.bgw_MachineCheck.CancelAsync();
 					this.bgw_MachineCheck.ReportProgress(1, packetDataControl);
+					return;
 				}
 				this.bgw_MachineCheck.ReportProgress(0, packetDataControl);
 				if (this.CheckHalErr(packetDataControl.ReceiveFixData.Status))
