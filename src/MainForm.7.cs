@@ -38,6 +38,7 @@ namespace ObsaNo
                 popupMsgInst.poupMsg(PopupMsg.msgType.TRIGGER_TAB_ERR, MessageBoxButtons.OK, MessageBoxIcon.Information, "");
                 // イベントをキャンセルして、移動できないように
                 e.Cancel = true;
+                return;
             }
             if (e.TabPageIndex == MesTabIndex)
             {
