@@ -132,7 +132,7 @@ namespace ObsaNo
                 Tolerance msg_inst3 = new Tolerance();
 
                 // 送信情報取得
-                msg_inst2.GetSetInfo(false);
+                msg_inst3.GetSetInfo(false);
 
                 PacketDataControl receive_data3 = new PacketDataControl();
                 if (!commInst.SendReceiveProcess(msg_inst3, receive_data3))
@@ -1115,8 +1115,8 @@ namespace ObsaNo
 
         /// <summary>
         /// Preset 0 stores averaging through the Ave message, with the current count kept. Presets
-        /// 1 to 3 store it inside the full ConditionParam set. A non-numeric count throws in the
-        /// preset 0 branch.
+        /// 1 to 3 store it inside the full ConditionParam set. A non-numeric count shows an error
+        /// in the preset 0 branch.
         /// </summary>
         private void rdBtn_Ave_Disable_Click(object sender, EventArgs e)
         {
@@ -1132,7 +1132,13 @@ namespace ObsaNo
                 // 送信情報取得
                 msg_inst.GetSetInfo(true);
                 PacketDataControl receive_data1 = new PacketDataControl();
-                msg_inst.SetOption(0, Convert.ToUInt32(txtBxAveNumber.Text));
+                uint ave_number_of_times;
+                if (!uint.TryParse(txtBxAveNumber.Text, out ave_number_of_times))
+                {
+                    this.popupMsgInst.SettingErrMsg("");
+                    return;
+                }
+                msg_inst.SetOption(0, ave_number_of_times);
 
                 if (!commInst.SendReceiveProcess(msg_inst, receive_data1))
                 {

@@ -121,6 +121,11 @@ namespace ObsaNo.Tests
                 s.ClickRadio("rdBtn_Preset_A");
                 Assert.True(Checked(s, "rdBtn_Ave_Disable") && !s.Get(f => s.Field<Control>("txtBxAveNumber").Enabled));
                 Assert.Equal(new[] { OutOfRange }, s.Messages);
+                s.ClickRadio("rdBtn_Preset_None");
+                s.Do(f => s.Field<Control>("txtBxAveNumber").Text = "");   // typed away: no count to send
+                s.ClickRadio("rdBtn_Ave_Disable");
+                Assert.True(Checked(s, "rdBtn_Ave_Enable"));
+                Assert.Equal(new[] { OutOfRange, SettingErr }, s.Messages);
             }
         }
 
