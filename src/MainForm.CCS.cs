@@ -487,11 +487,11 @@ namespace ObsaNo
             }
 
             int addLineIndex = 0;
-            // With no row selected, the loop counts every row, so addLineIndex ends up equal to
-            // the row count and the insert goes at the end.
+            // With no row selected, the loop stops at the new-row placeholder (or counts every
+            // row when there is none), so the insert goes at the end.
             foreach (DataGridViewRow row in Dgv_ColorCartDBList.Rows)
             {
-                if (row.Selected)
+                if (row.Selected || row.IsNewRow)
                 {
                     break;
                 }
