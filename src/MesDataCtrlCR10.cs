@@ -325,6 +325,14 @@ namespace ObsaNo
                 this.DiffData[time, loop] = diff_data[loop];
             }
 
+            if (time == 0)
+            {
+                for (int loop = 0; loop < this.SampleDataWrng.Length; loop++)
+                {
+                    this.SampleDataWrng[loop] = MesDataBase.DataWrngCR10.OK;
+                }
+            }
+
             // The warning flag is recorded per measurement, so AllCheckWrngInfoDiff can check all
             // of them.
             if (WrngInfo == MeasureExe.WRNG_INFO.WRNG_INFO_COUNT)
@@ -412,7 +420,7 @@ namespace ObsaNo
         }
 
         /// <summary>
-        /// All MAX_AVE_NUMBER_OF_TIMES slots are checked, including slots left from earlier runs.
+        /// All MAX_AVE_NUMBER_OF_TIMES slots are checked. They are cleared when a new run starts at time 0.
         /// </summary>
         public bool AllCheckWrngInfoDiff()
         {
