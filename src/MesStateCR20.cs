@@ -238,6 +238,7 @@ namespace ObsaNo
             }
 
             data.data1 = "";data.data2 = "";data.data3 = "";data.data4 = "";data.data5 = "";
+            bool is_ave = (GetStateNo == MesStateNo.DISP_ABSOLUTE_AVE);
             switch (GetStateNo)
             {
                 case MesStateNo.DISP_ABSOLUTE_TIM:
@@ -246,57 +247,57 @@ namespace ObsaNo
                     {
                         case COLOR_MODE.Lab:
                         {
-                            data.data1 = mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.Lab_L);
-                            data.data2 = mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.Lab_a);
-                            data.data3 = mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.Lab_b);
+                            data.data1 = is_ave ? mes_data_ctrl_cr20.GetAveDataStr(MesDataBase.COLOR_TYPE_CR20.Lab_L) : mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.Lab_L);
+                            data.data2 = is_ave ? mes_data_ctrl_cr20.GetAveDataStr(MesDataBase.COLOR_TYPE_CR20.Lab_a) : mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.Lab_a);
+                            data.data3 = is_ave ? mes_data_ctrl_cr20.GetAveDataStr(MesDataBase.COLOR_TYPE_CR20.Lab_b) : mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.Lab_b);
                             break;
                         }
                         case COLOR_MODE.LCh:
                         {
-                            data.data1 = mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.LCh_L);
-                            data.data2 = mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.LCh_C);
-                            data.data3 = mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.LCh_h);
+                            data.data1 = is_ave ? mes_data_ctrl_cr20.GetAveDataStr(MesDataBase.COLOR_TYPE_CR20.LCh_L) : mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.LCh_L);
+                            data.data2 = is_ave ? mes_data_ctrl_cr20.GetAveDataStr(MesDataBase.COLOR_TYPE_CR20.LCh_C) : mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.LCh_C);
+                            data.data3 = is_ave ? mes_data_ctrl_cr20.GetAveDataStr(MesDataBase.COLOR_TYPE_CR20.LCh_h) : mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.LCh_h);
                             break;
                         }
                         case COLOR_MODE.Yxy:
                         {
-                            data.data1 = mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.Yxy_Y);
-                            data.data2 = mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.Yxy_x);
-                            data.data3 = mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.Yxy_y);
+                            data.data1 = is_ave ? mes_data_ctrl_cr20.GetAveDataStr(MesDataBase.COLOR_TYPE_CR20.Yxy_Y) : mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.Yxy_Y);
+                            data.data2 = is_ave ? mes_data_ctrl_cr20.GetAveDataStr(MesDataBase.COLOR_TYPE_CR20.Yxy_x) : mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.Yxy_x);
+                            data.data3 = is_ave ? mes_data_ctrl_cr20.GetAveDataStr(MesDataBase.COLOR_TYPE_CR20.Yxy_y) : mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.Yxy_y);
                             break;
                         }
                         case COLOR_MODE.XYZ:
                         {
-                            data.data1 = mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.XYZ_X);
-                            data.data2 = mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.XYZ_Y);
-                            data.data3 = mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.XYZ_Z);
+                            data.data1 = is_ave ? mes_data_ctrl_cr20.GetAveDataStr(MesDataBase.COLOR_TYPE_CR20.XYZ_X) : mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.XYZ_X);
+                            data.data2 = is_ave ? mes_data_ctrl_cr20.GetAveDataStr(MesDataBase.COLOR_TYPE_CR20.XYZ_Y) : mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.XYZ_Y);
+                            data.data3 = is_ave ? mes_data_ctrl_cr20.GetAveDataStr(MesDataBase.COLOR_TYPE_CR20.XYZ_Z) : mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.XYZ_Z);
                             break;
                         }
                         case COLOR_MODE.HVC:
                         {
-                            data.data1 = mes_data_ctrl_cr20.GetMunsellData();
-                            data.data2 = mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.HVC_V);
-                            data.data3 = mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.HVC_C);
+                            data.data1 = is_ave ? mes_data_ctrl_cr20.GetAveDataStr(MesDataBase.ColorModeToColorType[COLOR_MODE.HVC]) : mes_data_ctrl_cr20.GetMunsellData();
+                            data.data2 = is_ave ? mes_data_ctrl_cr20.GetAveDataStr(MesDataBase.COLOR_TYPE_CR20.HVC_V) : mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.HVC_V);
+                            data.data3 = is_ave ? mes_data_ctrl_cr20.GetAveDataStr(MesDataBase.COLOR_TYPE_CR20.HVC_C) : mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.HVC_C);
                             break;
                         }
                         case COLOR_MODE.WTY:
                         {
-                            data.data1 = mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.WTY_W);
-                            data.data2 = mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.WTY_T);
-                            data.data3 = mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.WTY_Y);
+                            data.data1 = is_ave ? mes_data_ctrl_cr20.GetAveDataStr(MesDataBase.COLOR_TYPE_CR20.WTY_W) : mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.WTY_W);
+                            data.data2 = is_ave ? mes_data_ctrl_cr20.GetAveDataStr(MesDataBase.COLOR_TYPE_CR20.WTY_T) : mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.WTY_T);
+                            data.data3 = is_ave ? mes_data_ctrl_cr20.GetAveDataStr(MesDataBase.COLOR_TYPE_CR20.WTY_Y) : mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.WTY_Y);
                             break;
                         }
                         case COLOR_MODE.UI:
                         {
-                            data.data1 = this.main_form.uiCtrl.mesDataUiCtrl.GetMesDispSampleUI(UserIndex.PATTERN.PTN_1, main_form.uiMasterData);
-                            data.data2 = this.main_form.uiCtrl.mesDataUiCtrl.GetMesDispSampleUI(UserIndex.PATTERN.PTN_2, main_form.uiMasterData);
-                            data.data3 = this.main_form.uiCtrl.mesDataUiCtrl.GetMesDispSampleUI(UserIndex.PATTERN.PTN_3, main_form.uiMasterData);
+                            data.data1 = is_ave ? this.main_form.uiCtrl.mesDataUiCtrl.GetMesAveDispDataUI(UserIndex.PATTERN.PTN_1, main_form.uiMasterData) : this.main_form.uiCtrl.mesDataUiCtrl.GetMesDispSampleUI(UserIndex.PATTERN.PTN_1, main_form.uiMasterData);
+                            data.data2 = is_ave ? this.main_form.uiCtrl.mesDataUiCtrl.GetMesAveDispDataUI(UserIndex.PATTERN.PTN_2, main_form.uiMasterData) : this.main_form.uiCtrl.mesDataUiCtrl.GetMesDispSampleUI(UserIndex.PATTERN.PTN_2, main_form.uiMasterData);
+                            data.data3 = is_ave ? this.main_form.uiCtrl.mesDataUiCtrl.GetMesAveDispDataUI(UserIndex.PATTERN.PTN_3, main_form.uiMasterData) : this.main_form.uiCtrl.mesDataUiCtrl.GetMesDispSampleUI(UserIndex.PATTERN.PTN_3, main_form.uiMasterData);
                             break;
                         }
                         case COLOR_MODE.UI_2:
                         {
-                            data.data1 = this.main_form.uiCtrl.mesDataUiCtrl.GetMesDispSampleUI(UserIndex.PATTERN.PTN_4, main_form.uiMasterData);
-                            data.data2 = this.main_form.uiCtrl.mesDataUiCtrl.GetMesDispSampleUI(UserIndex.PATTERN.PTN_5, main_form.uiMasterData);
+                            data.data1 = is_ave ? this.main_form.uiCtrl.mesDataUiCtrl.GetMesAveDispDataUI(UserIndex.PATTERN.PTN_4, main_form.uiMasterData) : this.main_form.uiCtrl.mesDataUiCtrl.GetMesDispSampleUI(UserIndex.PATTERN.PTN_4, main_form.uiMasterData);
+                            data.data2 = is_ave ? this.main_form.uiCtrl.mesDataUiCtrl.GetMesAveDispDataUI(UserIndex.PATTERN.PTN_5, main_form.uiMasterData) : this.main_form.uiCtrl.mesDataUiCtrl.GetMesDispSampleUI(UserIndex.PATTERN.PTN_5, main_form.uiMasterData);
                             break;
                         }
                         case COLOR_MODE.CCS:
@@ -350,12 +351,12 @@ namespace ObsaNo
                     {
                         case COLOR_MODE.WTY:
                         {
-                            wrng_info.type = MesDataBase.WarngInfo.CheckType.COUNT;
+                            wrng_info.type = is_ave ? MesDataBase.WarngInfo.CheckType.COUNT_AVE : MesDataBase.WarngInfo.CheckType.COUNT;
                             // When the count check returns false for WTY, the check is run again
                             // with the whiteness/tint type.
                             if (!mes_data_ctrl_cr20.CheckWrngInfo(ref wrng_info))
                             {
-                                wrng_info.type = MesDataBase.WarngInfo.CheckType.WI_TINT;
+                                wrng_info.type = is_ave ? MesDataBase.WarngInfo.CheckType.WI_TINT_AVE : MesDataBase.WarngInfo.CheckType.WI_TINT;
                                 mes_data_ctrl_cr20.CheckWrngInfo(ref wrng_info);
                             }
                             break;
@@ -363,7 +364,7 @@ namespace ObsaNo
                         case COLOR_MODE.UI:
                         case COLOR_MODE.UI_2:
                         {
-                            wrng_info.type = MesDataBase.WarngInfo.CheckType.COUNT;
+                            wrng_info.type = is_ave ? MesDataBase.WarngInfo.CheckType.COUNT_AVE : MesDataBase.WarngInfo.CheckType.COUNT;
                             mes_data_ctrl_cr20.CheckWrngInfo(ref wrng_info);
                             this.main_form.uiCtrl.mesUiCtrl.CheckWrngClearUI(ref wrng_info);
 
@@ -382,7 +383,7 @@ namespace ObsaNo
                         }
                         default:
                         {
-                            wrng_info.type = MesDataBase.WarngInfo.CheckType.COUNT;
+                            wrng_info.type = is_ave ? MesDataBase.WarngInfo.CheckType.COUNT_AVE : MesDataBase.WarngInfo.CheckType.COUNT;
                             mes_data_ctrl_cr20.CheckWrngInfo(ref wrng_info);
                             break;
                         }
