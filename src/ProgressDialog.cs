@@ -132,6 +132,10 @@ namespace ObsaNo
                 this.DialogResult = DialogResult.Cancel;
                 return;
             }
+            if (e.Error != null) {
+                this.DialogResult = DialogResult.Abort;
+                return;
+            }
 
             // 戻り値受け取り
             ResultObj ret_obj = (ResultObj)e.Result;
