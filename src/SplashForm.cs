@@ -155,7 +155,14 @@ namespace ObsaNo
                 {
                     if (_mainForm.InvokeRequired)
                     {
-                        _mainForm.Invoke(new MethodInvoker(ActivateMainForm));
+                        Form mainForm = _mainForm;
+                        _mainForm.BeginInvoke(new MethodInvoker(delegate
+                        {
+                            if (!mainForm.IsDisposed)
+                            {
+                                mainForm.Activate();
+                            }
+                        }));
                     }
                     else
                     {
