@@ -291,6 +291,11 @@ namespace ObsaNo
                     }
                 }
 
+                if (j == EnableTextNum)
+                {
+                    return false;
+                }
+
                 if (EnableTextList[j].CheckSideTextsEnable(substr) == false)
                 {
                     return false;

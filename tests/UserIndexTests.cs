@@ -322,6 +322,7 @@ namespace ObsaNo.Tests
         [InlineData("((((((L))))))", false)]       // six brackets deep
         [InlineData("(((((L)))))", true)]
         [InlineData("L.", false)]
+        [InlineData("x+L", false)]                 // a letter the syntax does not know
         public void FormulaSyntaxCheck(string formula, bool ok)
         {
             Assert.Equal(ok, new UI_Algorithm_Checker().CheckFormulaAlgorithm(formula));
