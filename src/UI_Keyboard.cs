@@ -240,7 +240,8 @@ namespace ObsaNo
         if (i >= 2)
         {
           search_char = buf_string[i - 1];
-          if (search_char == '2' || search_char == 'T')
+          if ((search_char == '2' || search_char == 'T') && i >= 4 &&
+              (buf_string.Substring(i - 4, 4) == "POW2" || buf_string.Substring(i - 4, 4) == "SQRT"))
           {
             this.TxtBxTenKeyText.Text = this.TxtBxTenKeyText.Text.Remove(i - 4, pos - i + 4);
             this.TxtBxTenKeyText.SelectionStart = i - 4;

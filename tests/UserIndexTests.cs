@@ -191,6 +191,9 @@ namespace ObsaNo.Tests
                 Dialog<UI_Keyboard>(s, "TxtBx_UISetting_IndexCalc", "BtnKeyClear", "BtnKeyPOW2", "BtnKey0", "BtnKeyDot", "BtnKey5",
                     "BtnKeyCursorLeft", "BtnKeyCursorLeft", "BtnKeyCursorLeft", "BtnKeyCursorLeft", "BtnKeyL", "BtnKeyEnter");
                 Assert.Equal(new[] { "POW2(L,0.5)", "*" }, new[] { Text(s, "TxtBx_UISetting_IndexCalc"), Mark(s, "lbl_SettingUI_IndexFormula_Editting") });
+                // backspace after a bracket pair behind a plain 2 takes the pair alone
+                Dialog<UI_Keyboard>(s, "TxtBx_UISetting_IndexCalc", "BtnKeyClear", "BtnKey1", "BtnKey2", "BtnKeyBracketLeft", "BtnKeyBracketRight", "BtnKeyBksp", "BtnKeyEnter");
+                Assert.Equal("12", Text(s, "TxtBx_UISetting_IndexCalc"));
 
                 // pending edits: another pattern only when the user lets them go, the measuring tab not at all
                 s.Answer = DialogResult.No;
