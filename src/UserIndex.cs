@@ -142,10 +142,10 @@ namespace ObsaNo
                 }
 
                 {
-                    // An index name longer than INDEX_NAME_SIZE (8) ASCII bytes runs into the size
-                    // field at 20, which is written afterwards and overwrites the overlap.
+                    // At most INDEX_NAME_SIZE (8) ASCII bytes of the index name are copied, so the
+                    // name stays within its field and ends before the size field at 20.
                     byte[] buff_index_name   = Encoding.ASCII.GetBytes(user_index_info.index_name);
-                    buff_index_name.CopyTo(send_pakect_data.SendVariableData, SET_NAME);
+                    Array.Copy(buff_index_name, 0, send_pakect_data.SendVariableData, SET_NAME, Math.Min(buff_index_name.Length, UserIndexInfo.INDEX_NAME_SIZE));
                 }
 
                 {
