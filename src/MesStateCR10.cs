@@ -490,15 +490,15 @@ namespace ObsaNo
                 case MesEvent.TRIGGER:
                 case MesEvent.TRIGGER_COLOR_MODE_CHANGE:
                 default:
-                    bool emom_result_fail_flg = false;
+                    bool tolerance_fail_flg = false;
                     if ((data.tolerance1 == 1) || (data.tolerance2 == 1) || (data.tolerance3 == 1) || (data.tolerance4 == 1))
                     {
-                        emom_result_fail_flg = true;
+                        tolerance_fail_flg = true;
                     }
                     switch (GetStateNo)
                     {
                         case MesStateNo.MEASRE_TOLERANCE:
-                            if (emom_result_fail_flg == true)
+                            if (tolerance_fail_flg == true)
                             {
                                 data.buzz = 2;
                                 data.led = 3;
@@ -510,7 +510,7 @@ namespace ObsaNo
                             }
                             break;
                         case MesStateNo.AVE_LAST_TOLERANCE:
-                            if (emom_result_fail_flg == true)
+                            if (tolerance_fail_flg == true)
                             {
                                 data.buzz = 2;
                                 data.led = 3;

@@ -996,15 +996,15 @@ namespace ObsaNo
           }
         }
 
-        string octopus_string = "POW2";
-        int octopus_pos = 0;
-        while (octopus_pos != -1)
+        string pow2_string = "POW2";
+        int pow2_pos = 0;
+        while (pow2_pos != -1)
         {
-          octopus_pos = buf_string.IndexOf(octopus_string, octopus_pos);
-          if (octopus_pos != -1)
+          pow2_pos = buf_string.IndexOf(pow2_string, pow2_pos);
+          if (pow2_pos != -1)
           {
             count_POW2++;
-            octopus_pos += 4;//サーチ位置を4つ移動する。"POW2"を見つけているから。
+            pow2_pos += 4;//サーチ位置を4つ移動する。"POW2"を見つけているから。
           }
         }
 
