@@ -318,7 +318,7 @@ namespace ObsaNo
                     }
                     // The lower bound for L is CLASS_LABEL_MAX_NUM / 10, not a fixed literal, so
                     // changing that constant moves the minimum L accepted.
-                    if (L < ((decimal)CLASS_LABEL_MAX_NUM / (decimal)10) || ((decimal)199.9) < L)
+                    if (L < ((decimal)CLASS_LABEL_MAX_NUM / (decimal)10) || CCS_L_MAX < L)
                     {
                         kret = PopupMsg.msgType.CCS_FILE_READ_DATA_ERR; // 数値範囲が適切でない場合
                         break;
@@ -340,7 +340,7 @@ namespace ObsaNo
                             break;
                         }
                     }
-                    if (a < (decimal)(-199.9) || ((decimal)199.9) < a)
+                    if (a < CCS_A_MIN || CCS_A_MAX < a)
                     {
                         kret = PopupMsg.msgType.CCS_FILE_READ_DATA_ERR; // 数値範囲が適切でない場合
                         break;
@@ -362,7 +362,7 @@ namespace ObsaNo
                             break;
                         }
                     }
-                    if (b < (decimal)(-199.9) || ((decimal)199.9) < b)
+                    if (b < CCS_B_MIN || CCS_B_MAX < b)
                     {
                         kret = PopupMsg.msgType.CCS_FILE_READ_DATA_ERR; // 数値範囲が適切でない場合
                         break;

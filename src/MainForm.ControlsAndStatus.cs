@@ -838,7 +838,7 @@ namespace ObsaNo
 				base.Close();
 				return;
 			case MeasuringInfo.ReportType.CHARGE:
-				if ((packetDataControl.ReceiveFixData.Status & 8388608U) == 8388608U)
+				if (((MeasuringInfo.StatusType)packetDataControl.ReceiveFixData.Status & MeasuringInfo.StatusType.ERR_CHARGE_NOT_FULL) == MeasuringInfo.StatusType.ERR_CHARGE_NOT_FULL)
 				{
 					this.btnMeasure.Enabled = false;
 					return;

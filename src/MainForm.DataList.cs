@@ -576,7 +576,7 @@ namespace ObsaNo
                 case PacketDataControl.RetValType.ERR_CMD:
                     // Bit 0x200 of the fixed reply status marks a memory-full condition; any other
                     // command error is reported as OTHER_ERR.
-                    if ((pdc_inst.ReceiveFixData.Status & 0x200) == 0x200)
+                    if (((MeasuringInfo.StatusType)pdc_inst.ReceiveFixData.Status & MeasuringInfo.StatusType.ERR_MEMORY_FULL) == MeasuringInfo.StatusType.ERR_MEMORY_FULL)
                     {/* R/B = Busy  & ERR = Error*/
                         //メモリ不足 -> 「削除しないとデータの送信できませんPOPUP」
                         res_type = NAND_ERR_TYPE.MEMORY_FULL;

@@ -139,10 +139,10 @@ namespace ObsaNo
         {
             // 992 is the payload size of one packet. This is a ceiling division: 2000 bytes gives
             // 2 with a remainder of 16, so 3 packets. A size of 0 still gives 1 packet.
-            if (SendFixData.TotalDataSize > 992)   // 送信パケットの総サイズが1パケットの  変動部分サイズ分より多い場合
+            if (SendFixData.TotalDataSize > Communication.MAX_SEND_PARAM_LENGTH)   // 送信パケットの総サイズが1パケットの  変動部分サイズ分より多い場合
             {
-                SendFixData.DividedPacketTotal = SendFixData.TotalDataSize / 992;
-                if (SendFixData.TotalDataSize % 992 != 0)
+                SendFixData.DividedPacketTotal = SendFixData.TotalDataSize / Communication.MAX_SEND_PARAM_LENGTH;
+                if (SendFixData.TotalDataSize % Communication.MAX_SEND_PARAM_LENGTH != 0)
                 {
                     SendFixData.DividedPacketTotal++;
                 }
@@ -174,13 +174,13 @@ namespace ObsaNo
                     // bytes.
                     if (SendFixData.DividedPacketIndex != SendFixData.DividedPacketTotal)  // 送信パケット番号と総数が等しくない場合
                     {
-                        SendFixData.ParamLen = 992;                          // 992バイト
+                        SendFixData.ParamLen = Communication.MAX_SEND_PARAM_LENGTH;                          // 992バイト
                     }
                     else if (SendFixData.DividedPacketIndex == SendFixData.DividedPacketTotal)                       // 送信パケット番号と総数が等しいの場合
                     {
                         // The last packet carries what remains: 2000 - 992*2 = 16 bytes for packet
                         // 3.
-                        SendFixData.ParamLen = SendFixData.TotalDataSize - 992 * (SendFixData.DividedPacketIndex - 1);
+                        SendFixData.ParamLen = SendFixData.TotalDataSize - Communication.MAX_SEND_PARAM_LENGTH * (SendFixData.DividedPacketIndex - 1);
                     }
                 }
             }
