@@ -224,26 +224,22 @@ namespace ObsaNo
             point += command_data.LongLength;
 
             // Byte 4から7          変動部分データ数
-            byte[] param_data = new byte[4];
-            param_data = BitConverter.GetBytes(SendFixData.ParamLen);
+            byte[] param_data = BitConverter.GetBytes(SendFixData.ParamLen);
             param_data.CopyTo(send_data, point);
             point += param_data.LongLength;
 
             // Byte 8から11         総データ数
-            byte[] file_data_size = new byte[4];
-            file_data_size = BitConverter.GetBytes(SendFixData.TotalDataSize);
+            byte[] file_data_size = BitConverter.GetBytes(SendFixData.TotalDataSize);
             file_data_size.CopyTo(send_data, point);
             point += file_data_size.LongLength;
 
             // Byte 12から15        送信パケットデータ番号
-            byte[] point_num = new byte[4];
-            point_num = BitConverter.GetBytes(SendFixData.DividedPacketIndex);
+            byte[] point_num = BitConverter.GetBytes(SendFixData.DividedPacketIndex);
             point_num.CopyTo(send_data, point);
             point += point_num.LongLength;
 
             // Byte 16から19        送信パケット総数
-            byte[] point_total_num = new byte[4];
-            point_total_num = BitConverter.GetBytes(SendFixData.DividedPacketTotal);
+            byte[] point_total_num = BitConverter.GetBytes(SendFixData.DividedPacketTotal);
             point_total_num.CopyTo(send_data, point);
             point += point_total_num.LongLength;
 
@@ -269,8 +265,7 @@ namespace ObsaNo
                 send_checksum += send_data[ck_loop];
             }
 
-            byte[] send_check = new byte[4];
-            send_check = BitConverter.GetBytes(send_checksum);
+            byte[] send_check = BitConverter.GetBytes(send_checksum);
 
             // The checksum goes directly after the payload, at offset 20 + ParamLen.
             send_check.CopyTo(send_data, point);

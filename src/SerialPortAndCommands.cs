@@ -283,8 +283,7 @@ namespace ObsaNo
 				//可変データ領域初期化
 				Array.Resize(ref send_pakect_data.SendVariableData, (int)send_pakect_data.SendFixData.TotalDataSize);
 				//送信データ設定
-				byte[] Type = new byte[4];
-				Type = BitConverter.GetBytes(AppType);
+				byte[] Type = BitConverter.GetBytes(AppType);
 				Type.CopyTo(send_pakect_data.SendVariableData, START_END_APP_TYPE_POINT);
 			}
 			return true;
@@ -372,24 +371,19 @@ namespace ObsaNo
 				Array.Resize(ref send_pakect_data.SendVariableData, (int)send_pakect_data.SendFixData.TotalDataSize);
 				
 				//送信データ設定
-				byte[] Target_L = new byte[4];
-				Target_L = BitConverter.GetBytes(target_data_L);
+				byte[] Target_L = BitConverter.GetBytes(target_data_L);
 				Target_L.CopyTo(send_pakect_data.SendVariableData, TARGET_L_POINT);
 				
-				byte[] Target_a = new byte[4];
-				Target_a = BitConverter.GetBytes(target_data_a);
+				byte[] Target_a = BitConverter.GetBytes(target_data_a);
 				Target_a.CopyTo(send_pakect_data.SendVariableData, TARGET_A_POINT);
 				
-				byte[] Target_b = new byte[4];
-				Target_b = BitConverter.GetBytes(target_data_b);
+				byte[] Target_b = BitConverter.GetBytes(target_data_b);
 				Target_b.CopyTo(send_pakect_data.SendVariableData, TARGET_B_POINT);
 				
-				byte[] Target_C = new byte[4];
-				Target_C = BitConverter.GetBytes(target_data_C);
+				byte[] Target_C = BitConverter.GetBytes(target_data_C);
 				Target_C.CopyTo(send_pakect_data.SendVariableData, TARGET_C_POINT);
 				
-				byte[] Target_h = new byte[4];
-				Target_h = BitConverter.GetBytes(target_data_h);
+				byte[] Target_h = BitConverter.GetBytes(target_data_h);
 				Target_h.CopyTo(send_pakect_data.SendVariableData, TARGET_H_POINT);
 				
 				byte[] Target_mask = new byte[4];
@@ -403,36 +397,28 @@ namespace ObsaNo
 				Target_year = BitConverter.GetBytes(target_time.Year);
 				Target_year.CopyTo(send_pakect_data.SendVariableData, TARGET_YEAR_POINT);
 				
-				byte[] Target_month = new byte[4];
-				Target_month = BitConverter.GetBytes(target_time.Month);
+				byte[] Target_month = BitConverter.GetBytes(target_time.Month);
 				Target_month.CopyTo(send_pakect_data.SendVariableData, TARGET_MONTH_POINT);
 				
-				byte[] Target_day = new byte[4];
-				Target_day = BitConverter.GetBytes(target_time.Day);
+				byte[] Target_day = BitConverter.GetBytes(target_time.Day);
 				Target_day.CopyTo(send_pakect_data.SendVariableData, TARGET_DAY_POINT);
 				
-				byte[] Target_hour = new byte[4];
-				Target_hour = BitConverter.GetBytes(target_time.Hour);
+				byte[] Target_hour = BitConverter.GetBytes(target_time.Hour);
 				Target_hour.CopyTo(send_pakect_data.SendVariableData, TARGET_HOUR_POINT);
 				
-				byte[] Target_min = new byte[4];
-				Target_min = BitConverter.GetBytes(target_time.Minute);
+				byte[] Target_min = BitConverter.GetBytes(target_time.Minute);
 				Target_min.CopyTo(send_pakect_data.SendVariableData, TARGET_MIN_POINT);
 				
-				byte[] Target_sec = new byte[4];
-				Target_sec = BitConverter.GetBytes(target_time.Second);
+				byte[] Target_sec = BitConverter.GetBytes(target_time.Second);
 				Target_sec.CopyTo(send_pakect_data.SendVariableData, TARGET_SEC_POINT);
 				
-				byte[] Target_flash_count = new byte[4];
-				Target_flash_count = BitConverter.GetBytes(target_flash_count);
+				byte[] Target_flash_count = BitConverter.GetBytes(target_flash_count);
 				Target_flash_count.CopyTo(send_pakect_data.SendVariableData, TARGET_FLASH_COUNT_POINT);
 				
-				byte[] Target_color_mod = new byte[4];
-				Target_color_mod = BitConverter.GetBytes((uint)target_color_mode);
+				byte[] Target_color_mod = BitConverter.GetBytes((uint)target_color_mode);
 				Target_color_mod.CopyTo(send_pakect_data.SendVariableData, TARGET_COLOR_MODE_POINT);
 				
-				byte[] Target_data_wrng = new byte[4];
-				Target_data_wrng = BitConverter.GetBytes((uint)target_data_wrng);
+				byte[] Target_data_wrng = BitConverter.GetBytes((uint)target_data_wrng);
 				Target_data_wrng.CopyTo(send_pakect_data.SendVariableData, TARGET_DATA_WRNG_POINT);
 			}
 			else
@@ -523,12 +509,10 @@ namespace ObsaNo
 				//可変データ領域初期化
 				Array.Resize(ref send_pakect_data.SendVariableData, (int)send_pakect_data.SendFixData.TotalDataSize);
 				//送信データ設定
-				byte[] ToMode = new byte[4];
-				ToMode = BitConverter.GetBytes(ToleranceOnOffSetting);
+				byte[] ToMode = BitConverter.GetBytes(ToleranceOnOffSetting);
 				ToMode.CopyTo(send_pakect_data.SendVariableData, TOLERANCE_ONOFF_POINT);
 				
-				byte[] ToTimes = new byte[4];
-				ToTimes = BitConverter.GetBytes(TolerancdThersholdSetting);
+				byte[] ToTimes = BitConverter.GetBytes(TolerancdThersholdSetting);
 				ToTimes.CopyTo(send_pakect_data.SendVariableData, TOLERANCE_NUM_OF_TIMES_POINT);
 			}
 			else
@@ -692,8 +676,7 @@ namespace ObsaNo
 				//可変データ領域初期化
 				Array.Resize(ref send_pakect_data.SendVariableData, (int)send_pakect_data.SendFixData.TotalDataSize);
 				//送信データ設定
-				byte[] WhileCalNumber = new byte[4];
-				WhileCalNumber = BitConverter.GetBytes(white_cal_number);
+				byte[] WhileCalNumber = BitConverter.GetBytes(white_cal_number);
 				WhileCalNumber.CopyTo(send_pakect_data.SendVariableData, SEND_WHITE_CAL_NUMBER_POINT);
 			}
 			else

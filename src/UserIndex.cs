@@ -124,20 +124,17 @@ namespace ObsaNo
                 Array.Resize(ref send_pakect_data.SendVariableData, (int)send_pakect_data.SendFixData.TotalDataSize );
 
                 { 
-                    byte[] buff_pattern      = new byte[4];
-                    buff_pattern = BitConverter.GetBytes((UInt32)user_index_info.pattern);
+                    byte[] buff_pattern      = BitConverter.GetBytes((UInt32)user_index_info.pattern);
                     buff_pattern.CopyTo(send_pakect_data.SendVariableData, SET_PATTERN);
                 }
 
                 {
-                    byte[] buff_regist      = new byte[4];
-                    buff_regist = BitConverter.GetBytes((UInt32)user_index_info.regist);
+                    byte[] buff_regist      = BitConverter.GetBytes((UInt32)user_index_info.regist);
                     buff_regist.CopyTo(send_pakect_data.SendVariableData, SET_REGIST);
                 }
                 
                 {
-                    byte[] buff_on_off      = new byte[4];
-                    buff_on_off = BitConverter.GetBytes((UInt32)user_index_info.on_off);
+                    byte[] buff_on_off      = BitConverter.GetBytes((UInt32)user_index_info.on_off);
                     buff_on_off.CopyTo(send_pakect_data.SendVariableData, SET_ON_OFF);
                 }
 
@@ -149,14 +146,12 @@ namespace ObsaNo
                 }
 
                 {
-                    byte[] buff_exp_size   = new byte[4];
-                    buff_exp_size = BitConverter.GetBytes(user_index_info.calc_exp_size);
+                    byte[] buff_exp_size   = BitConverter.GetBytes(user_index_info.calc_exp_size);
                     buff_exp_size.CopyTo(send_pakect_data.SendVariableData, SET_EXP_SIZE);
                 }
 
                 {
-                    byte[] buff_class_exp_size   = new byte[4];
-                    buff_class_exp_size = BitConverter.GetBytes(user_index_info.class_exp_size);
+                    byte[] buff_class_exp_size   = BitConverter.GetBytes(user_index_info.class_exp_size);
                     buff_class_exp_size.CopyTo(send_pakect_data.SendVariableData, SET_CLASS_EXP_SIZE);
                 }
 

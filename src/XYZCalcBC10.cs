@@ -71,8 +71,7 @@ namespace ObsaNo
                 Y_Data = BitConverter.GetBytes(XYZ_Data[1]);
                 Y_Data.CopyTo(send_pakect_data.SendVariableData, XYZ_CALC_BC10_SEND_XYZ_Y_POINT);
 
-                byte[] Z_Data = new byte[4];
-                Z_Data = BitConverter.GetBytes(XYZ_Data[2]);
+                byte[] Z_Data = BitConverter.GetBytes(XYZ_Data[2]);
                 Z_Data.CopyTo(send_pakect_data.SendVariableData, XYZ_CALC_BC10_SEND_XYZ_Z_POINT);
             }
             else

@@ -47,13 +47,11 @@ namespace ObsaNo
                 xyz_x.CopyTo(send_pakect_data.SendVariableData, XYZ_CALC_CR10_SEND_XYZ_X_POINT);
 
                 //Y
-                byte[] xyz_y = new byte[4];
-                xyz_y = BitConverter.GetBytes(XYZ_Data[1]);
+                byte[] xyz_y = BitConverter.GetBytes(XYZ_Data[1]);
                 xyz_y.CopyTo(send_pakect_data.SendVariableData, XYZ_CALC_CR10_SEND_XYZ_Y_POINT);
 
                 //Z
-                byte[] xyz_z = new byte[4];
-                xyz_z = BitConverter.GetBytes(XYZ_Data[2]);
+                byte[] xyz_z = BitConverter.GetBytes(XYZ_Data[2]);
                 xyz_z.CopyTo(send_pakect_data.SendVariableData, XYZ_CALC_CR10_SEND_XYZ_Z_POINT);
             }
             else {

@@ -59,18 +59,15 @@ namespace ObsaNo
                 Array.Resize(ref send_pakect_data.SendVariableData, (int)send_pakect_data.SendFixData.TotalDataSize);
 
                 //X
-                byte[] xyz_x = new byte[4];
-                xyz_x = BitConverter.GetBytes(XYZ_Data[0]);
+                byte[] xyz_x = BitConverter.GetBytes(XYZ_Data[0]);
                 xyz_x.CopyTo(send_pakect_data.SendVariableData, XYZ_CALC_CR20_SEND_XYZ_X_POINT);
 
                 //Y
-                byte[] xyz_y = new byte[4];
-                xyz_y = BitConverter.GetBytes(XYZ_Data[1]);
+                byte[] xyz_y = BitConverter.GetBytes(XYZ_Data[1]);
                 xyz_y.CopyTo(send_pakect_data.SendVariableData, XYZ_CALC_CR20_SEND_XYZ_Y_POINT);
 
                 //z
-                byte[] xyz_z = new byte[4];
-                xyz_z = BitConverter.GetBytes(XYZ_Data[2]);
+                byte[] xyz_z = BitConverter.GetBytes(XYZ_Data[2]);
                 xyz_z.CopyTo(send_pakect_data.SendVariableData, XYZ_CALC_CR20_SEND_XYZ_Z_POINT);
             }
             else {
