@@ -71,14 +71,12 @@ namespace ObsaNo
                 // would run past its end.
                 Array.Resize(ref send_pakect_data.SendVariableData, (int)send_pakect_data.SendFixData.TotalDataSize);
                 /* 平均化設定情報 */
-                Byte[] ave_onoff = new Byte[4];
                 // GetBytes replaces the preallocated array, giving 4 bytes in host byte order.
-                ave_onoff = BitConverter.GetBytes(this.AveOnOffSetting);
+                Byte[] ave_onoff = BitConverter.GetBytes(this.AveOnOffSetting);
                 // Offset 0 matches AVE_ONOFF_POINT.
                 ave_onoff.CopyTo(send_pakect_data.SendVariableData, 0);
                 /* 平均化設定情報 */
-                Byte[] ave_number_of_times = new Byte[4];
-                ave_number_of_times = BitConverter.GetBytes(this.AveNumberOfTimesSetting);
+                Byte[] ave_number_of_times = BitConverter.GetBytes(this.AveNumberOfTimesSetting);
                 // Offset 4 matches AVE_NUM_OF_TIMES_POINT; the payload ends at byte 8.
                 ave_number_of_times.CopyTo(send_pakect_data.SendVariableData, 4);
             }

@@ -152,9 +152,8 @@ namespace ObsaNo
                 data_base_name.CopyTo(send_pakect_data.SendVariableData, SET_DB_NAME);
 
                 /* 色データベースの個数 */
-                Byte[] success_NO = new Byte[4];
                 // The int Count is written as 4 bytes at offset 16.
-                success_NO = BitConverter.GetBytes(ccs_list.ccs_data.Count);
+                Byte[] success_NO = BitConverter.GetBytes(ccs_list.ccs_data.Count);
                 success_NO.CopyTo(send_pakect_data.SendVariableData, SET_NUMBER);
 
                 /* 各色データ */
@@ -170,13 +169,11 @@ namespace ObsaNo
                     ccs_data.CopyTo(send_pakect_data.SendVariableData, SET_DATA + CcsInfo.CCSData.DATA_SIZE * count + CcsInfo.CCSData.COLOR_NAME_SIZE);
 
                     /*  色度データ(a)*/
-                    Byte[] ccsa_data = new Byte[4];
-                    ccsa_data = BitConverter.GetBytes(ccs_list.ccs_data[count].a);
+                    Byte[] ccsa_data = BitConverter.GetBytes(ccs_list.ccs_data[count].a);
                     ccsa_data.CopyTo(send_pakect_data.SendVariableData, SET_DATA + CcsInfo.CCSData.DATA_SIZE * count + CcsInfo.CCSData.COLOR_NAME_SIZE + CcsInfo.CCSData.COLOR_DATA_SIZE);
 
                     /*  色度データ(b)*/
-                    Byte[] ccsb_data = new Byte[4];
-                    ccsb_data = BitConverter.GetBytes(ccs_list.ccs_data[count].b);
+                    Byte[] ccsb_data = BitConverter.GetBytes(ccs_list.ccs_data[count].b);
                     ccsb_data.CopyTo(send_pakect_data.SendVariableData, SET_DATA + CcsInfo.CCSData.DATA_SIZE * count + CcsInfo.CCSData.COLOR_NAME_SIZE + CcsInfo.CCSData.COLOR_DATA_SIZE +
                         CcsInfo.CCSData.COLOR_DATA_SIZE);
                 }

@@ -47,37 +47,31 @@ namespace ObsaNo
                 
 
                 //year
-                byte[] data_year = new byte[sizeof(float)];
                 
 
                 // date_time.Year is an int, so GetBytes returns 4 bytes; the sizeof(float) buffer
                 // above has the same length and is replaced.
-                data_year = BitConverter.GetBytes(date_time.Year);
+                byte[] data_year = BitConverter.GetBytes(date_time.Year);
                 data_year.CopyTo(send_pakect_data.SendVariableData, CLOCK_YEAR_POINT);
 
                 //month
-                byte[] data_month = new byte[sizeof(float)];
-                data_month = BitConverter.GetBytes(date_time.Month);
+                byte[] data_month = BitConverter.GetBytes(date_time.Month);
                 data_month.CopyTo(send_pakect_data.SendVariableData, CLOCK_MONTH_POINT);
 
                 //day
-                byte[] data_day = new byte[sizeof(float)];
-                data_day = BitConverter.GetBytes(date_time.Day);
+                byte[] data_day = BitConverter.GetBytes(date_time.Day);
                 data_day.CopyTo(send_pakect_data.SendVariableData, CLOCK_DAY_POINT);
 
                 //hour
-                byte[] data_hour = new byte[sizeof(float)];
-                data_hour = BitConverter.GetBytes(date_time.Hour);
+                byte[] data_hour = BitConverter.GetBytes(date_time.Hour);
                 data_hour.CopyTo(send_pakect_data.SendVariableData, CLOCK_HOUR_POINT);
 
                 //min
-                byte[] data_min = new byte[sizeof(float)];
-                data_min = BitConverter.GetBytes(date_time.Minute);
+                byte[] data_min = BitConverter.GetBytes(date_time.Minute);
                 data_min.CopyTo(send_pakect_data.SendVariableData, CLOCK_MIN_POINT);
 
                 //sec
-                byte[] data_sec = new byte[sizeof(float)];
-                data_sec = BitConverter.GetBytes(date_time.Second);
+                byte[] data_sec = BitConverter.GetBytes(date_time.Second);
                 data_sec.CopyTo(send_pakect_data.SendVariableData, CLOCK_SEC_POINT);
                 
             }

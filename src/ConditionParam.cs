@@ -114,86 +114,70 @@ namespace ObsaNo
                 Array.Resize(ref send_pakect_data.SendVariableData, (int)send_pakect_data.SendFixData.TotalDataSize);
 
                 //AveSelect
-                byte[] data_ave_select = new byte[sizeof(UInt32)];
                 // All fields are written as little-endian 4-byte unsigned ints on x86.
-                data_ave_select = BitConverter.GetBytes(set_cond_param_data.Select);
+                byte[] data_ave_select = BitConverter.GetBytes(set_cond_param_data.Select);
                 data_ave_select.CopyTo(send_pakect_data.SendVariableData, COND_SET_DATA_AVE_SELECT_POINT);
 
                 //AveOnOff
-                byte[] data_ave_onoff = new byte[sizeof(UInt32)];
-                data_ave_onoff = BitConverter.GetBytes(set_cond_param_data.AveOnOff);
+                byte[] data_ave_onoff = BitConverter.GetBytes(set_cond_param_data.AveOnOff);
                 data_ave_onoff.CopyTo(send_pakect_data.SendVariableData, COND_SET_DATA_AVE_ONOFF_POINT);
 
                 //AveNumbers
-                byte[] data_ave_number = new byte[sizeof(UInt32)]; 
-                data_ave_number = BitConverter.GetBytes(set_cond_param_data.AveNumberOfTimes);
+                byte[] data_ave_number = BitConverter.GetBytes(set_cond_param_data.AveNumberOfTimes);
                 data_ave_number.CopyTo(send_pakect_data.SendVariableData, COND_SET_DATA_AVE_NUM_OF_TIMES_POINT);
                 
                 //DE_OnOff
-                byte[] data_de_onoff = new byte[sizeof(UInt32)];
-                data_de_onoff = BitConverter.GetBytes(set_cond_param_data.DE_OnOff);
+                byte[] data_de_onoff = BitConverter.GetBytes(set_cond_param_data.DE_OnOff);
                 data_de_onoff.CopyTo(send_pakect_data.SendVariableData, COND_SET_DATA_DE_ONOFF_POINT);
 
                 //DE_Threshold
-                byte[] data_de_threshold = new byte[sizeof(UInt32)];
-                data_de_threshold = BitConverter.GetBytes(set_cond_param_data.DE_Threshold);
+                byte[] data_de_threshold = BitConverter.GetBytes(set_cond_param_data.DE_Threshold);
                 data_de_threshold.CopyTo(send_pakect_data.SendVariableData, COND_SET_DATA_DE_THRESHOLD_POINT);
 
                 //DL_OnOff
-                byte[] data_dL_onoff = new byte[sizeof(UInt32)];
-                data_dL_onoff = BitConverter.GetBytes(set_cond_param_data.DL_OnOff);
+                byte[] data_dL_onoff = BitConverter.GetBytes(set_cond_param_data.DL_OnOff);
                 data_dL_onoff.CopyTo(send_pakect_data.SendVariableData, COND_SET_DATA_DL_ONOFF_POINT);
 
                 //DL_Threshold
-                byte[] data_dL_theshold = new byte[sizeof(UInt32)];
-                data_dL_theshold = BitConverter.GetBytes(set_cond_param_data.DL_Threshold);
+                byte[] data_dL_theshold = BitConverter.GetBytes(set_cond_param_data.DL_Threshold);
                 data_dL_theshold.CopyTo(send_pakect_data.SendVariableData, COND_SET_DATA_DL_THRESHOLD_POINT);
 
                 //Da_OnOff
-                byte[] data_da_onoff = new byte[sizeof(UInt32)];
-                data_da_onoff = BitConverter.GetBytes(set_cond_param_data.Da_OnOff);
+                byte[] data_da_onoff = BitConverter.GetBytes(set_cond_param_data.Da_OnOff);
                 data_da_onoff.CopyTo(send_pakect_data.SendVariableData, COND_SET_DATA_DA_ONOFF_POINT);
 
                 //Da_Threshold
-                byte[] data_da_theshold = new byte[sizeof(UInt32)];
-                data_da_theshold = BitConverter.GetBytes(set_cond_param_data.Da_Threshold);
+                byte[] data_da_theshold = BitConverter.GetBytes(set_cond_param_data.Da_Threshold);
                 data_da_theshold.CopyTo(send_pakect_data.SendVariableData, COND_SET_DATA_DA_THRESHOLD_POINT);
 
                 //Db_OnOff
-                byte[] data_db_onoff = new byte[sizeof(UInt32)];
-                data_db_onoff = BitConverter.GetBytes(set_cond_param_data.Db_OnOff);
+                byte[] data_db_onoff = BitConverter.GetBytes(set_cond_param_data.Db_OnOff);
                 data_db_onoff.CopyTo(send_pakect_data.SendVariableData, COND_SET_DATA_DB_ONOFF_POINT);
 
                 //Db_Threshold
-                byte[] data_db_threshold = new byte[sizeof(UInt32)];
-                data_db_threshold = BitConverter.GetBytes(set_cond_param_data.Db_Threshold);
+                byte[] data_db_threshold = BitConverter.GetBytes(set_cond_param_data.Db_Threshold);
                 data_db_threshold.CopyTo(send_pakect_data.SendVariableData, COND_SET_DATA_DB_THRESHOLD_POINT);
 
                 //DC_OnOff
-                byte[] data_dc_onoff = new byte[sizeof(UInt32)];
-                data_dc_onoff = BitConverter.GetBytes(set_cond_param_data.DC_OnOff);
+                byte[] data_dc_onoff = BitConverter.GetBytes(set_cond_param_data.DC_OnOff);
                 data_dc_onoff.CopyTo(send_pakect_data.SendVariableData, COND_SET_DATA_DC_ONOFF_POINT);
 
                 //DC_Threshold
-                byte[] data_dc_threshold = new byte[sizeof(UInt32)];
-                data_dc_threshold = BitConverter.GetBytes(set_cond_param_data.DC_Threshold);
+                byte[] data_dc_threshold = BitConverter.GetBytes(set_cond_param_data.DC_Threshold);
                 data_dc_threshold.CopyTo(send_pakect_data.SendVariableData, COND_SET_DATA_DC_THRESHOLD_POINT);
 
                 //DH_OnOff
-                byte[] data_dh_onoff = new byte[sizeof(UInt32)];
-                data_dh_onoff = BitConverter.GetBytes(set_cond_param_data.DH_OnOff);
+                byte[] data_dh_onoff = BitConverter.GetBytes(set_cond_param_data.DH_OnOff);
                 data_dh_onoff.CopyTo(send_pakect_data.SendVariableData, COND_SET_DATA_DH_ONOFF_POINT);
 
                 //DH_Threshold
-                byte[] data_dh_threshold = new byte[sizeof(UInt32)];
-                data_dh_threshold = BitConverter.GetBytes(set_cond_param_data.DH_Threshold);
+                byte[] data_dh_threshold = BitConverter.GetBytes(set_cond_param_data.DH_Threshold);
                 data_dh_threshold.CopyTo(send_pakect_data.SendVariableData, COND_SET_DATA_DH_THRESHOLD_POINT);
 
                 // 比色データ
                 //ColorMode
-                byte[] data_Color_Mode = new byte[sizeof(UInt32)];
                 // Cast to uint so the enum goes out as 4 bytes at offset 60.
-                data_Color_Mode = BitConverter.GetBytes((uint)set_cond_param_data.ColorMode);
+                byte[] data_Color_Mode = BitConverter.GetBytes((uint)set_cond_param_data.ColorMode);
                 data_Color_Mode.CopyTo(send_pakect_data.SendVariableData, COND_SET_DATA_COLOR_MODE_POINT);
             }
             else

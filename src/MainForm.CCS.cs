@@ -50,8 +50,7 @@ namespace ObsaNo
                 for (int i = 0; i < ccs_list.ccs_data.Count; i++)
                 {
                     // convert data
-                    decimal disp_L = new decimal();
-                    disp_L = ccs_list.ccs_data[i].L;
+                    decimal disp_L = ccs_list.ccs_data[i].L;
                     if (disp_L != 0)
                     {
                         // Reverses the scaling applied when the file was read. For example, with a
@@ -59,14 +58,12 @@ namespace ObsaNo
                         // division that would give zero anyway.
                         disp_L = disp_L / CLASS_LABEL_MAX_NUM;
                     }
-                    decimal disp_a = new decimal();
-                    disp_a = ccs_list.ccs_data[i].a;
+                    decimal disp_a = ccs_list.ccs_data[i].a;
                     if (disp_a != 0)
                     {
                         disp_a = disp_a / CLASS_LABEL_MAX_NUM;
                     }
-                    decimal disp_b = new decimal();
-                    disp_b = ccs_list.ccs_data[i].b;
+                    decimal disp_b = ccs_list.ccs_data[i].b;
                     if (disp_b != 0)
                     {
                         disp_b = disp_b / CLASS_LABEL_MAX_NUM;
@@ -451,11 +448,10 @@ namespace ObsaNo
                         {
                             if (!row.IsNewRow)
                             {
-                                string tmpCheckOutData = "";
                                 // Cell text is written as it is. The grid shows values formatted
                                 // with "F1" using LangDecimal, so the reader must parse them with
                                 // the same culture.
-                                tmpCheckOutData = row.Cells[COL_COLOR_NAME].Value.ToString() + ",";
+                                string tmpCheckOutData = row.Cells[COL_COLOR_NAME].Value.ToString() + ",";
                                 tmpCheckOutData = tmpCheckOutData + row.Cells["L"].Value.ToString() + ",";
                                 tmpCheckOutData = tmpCheckOutData + row.Cells["a"].Value.ToString() + ",";
                                 tmpCheckOutData = tmpCheckOutData + row.Cells["b"].Value.ToString();

@@ -195,10 +195,9 @@ namespace ObsaNo
             {
                 return;
             }
-            uint file_no = 0;
 
             // The grid row index is mapped to the device file number of that folder.
-            file_no = DataListCtrl.GetFolderViewDataIndex(Dgv_TargetList.CurrentRow.Index);
+            uint file_no = DataListCtrl.GetFolderViewDataIndex(Dgv_TargetList.CurrentRow.Index);
 
             /* 今まで保持していた詳細は全てクリア（選択したデータの詳細データはクリアしない） */
             if (!DataListCtrl.DispTargetDetailData(file_no, Dgv_TargetList.CurrentRow.Index, commInst))

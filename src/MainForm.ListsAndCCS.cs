@@ -481,8 +481,7 @@ namespace ObsaNo
                 ProgressDialogInst.progressBar1.Style = ProgressBarStyle.Marquee; // 処理中の動的進捗表現
 
                 // プログレスバー処理開始
-                DialogResult progressDialogResult = new DialogResult();
-                progressDialogResult = ProgressDialogInst.ShowDialog(this);
+                DialogResult progressDialogResult = ProgressDialogInst.ShowDialog(this);
 
                 // 受信失敗
                 if (progressDialogResult != DialogResult.OK)
@@ -659,8 +658,7 @@ namespace ObsaNo
                 ProgressDialogInst.progressBar1.Style = ProgressBarStyle.Marquee; // 処理中の動的進捗表現
                 
                 // プログレスバー処理開始
-                DialogResult progressDialogResult = new DialogResult();
-                progressDialogResult = ProgressDialogInst.ShowDialog(this);
+                DialogResult progressDialogResult = ProgressDialogInst.ShowDialog(this);
 
                 // 送信成功
                 if (progressDialogResult == System.Windows.Forms.DialogResult.OK)

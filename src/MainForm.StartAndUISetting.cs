@@ -501,9 +501,8 @@ namespace ObsaNo
         {
             // The handshake is a strict chain in which each step runs only after the previous one
             // succeeds. The first failure's message is kept in exitStr.
-            bool is_connected = false;
 
-            is_connected = true;
+            bool is_connected = true;
             if (port_name != null)
             {
                 if (commInst.Open(port_name) == false)
@@ -1250,8 +1249,7 @@ namespace ObsaNo
             else
             {
                 // 分類数表示更新
-                var class_num = 0;
-                class_num = GetClassNum();
+                var class_num = GetClassNum();
                 lbl_SettingUI_ClassNum.Text = class_num.ToString("0") + " / " + (CLASS_LABEL_MAX_NUM).ToString();
             }
 

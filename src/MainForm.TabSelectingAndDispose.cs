@@ -115,10 +115,9 @@ namespace ObsaNo
             SizeF curRes = this.CurrentAutoScaleDimensions;         // 現在の解像度取得
 
             // オートスケール変更値取得用
-            SizeF scale = new SizeF();
 
             // プロパティ値設定
-            scale = new SizeF(curRes.Width/defRes.Width, this.CurrentAutoScaleDimensions.Height/defRes.Height);
+            SizeF scale = new SizeF(curRes.Width/defRes.Width, this.CurrentAutoScaleDimensions.Height/defRes.Height);
 
             // Scale is current DPI over 96, for example 144 DPI gives 1.5 by 1.5.
             autoScaleFactor = scale;

@@ -455,9 +455,8 @@ namespace ObsaNo
             }
 
             //---------------------------------------------------
-            bool ret = false;
 
-            ret = true;
+            bool ret = true;
 
             // ---- UI設定 指標名称 ----
             // 指標名称入力なし

@@ -288,7 +288,6 @@ namespace ObsaNo
         public bool CheckWrngInfo(ref MesDataBase.WarngInfo wrng_info)
         {
             bool ret_val = false;
-            ret_val = false;
             //REQ-012
             for (int i = 0; i < 5; i++)
             {

@@ -1175,8 +1175,7 @@ namespace ObsaNo
         public bool CalcAve(Communication CommInst, MesEvent mes_evet)
         {
             // The array allocated here is replaced by the returned array on the next line.
-            float[] XYZ_data = new float[3];
-            XYZ_data = MesValueAbsoAveXYZ_cr20(mes_evet);
+            float[] XYZ_data = MesValueAbsoAveXYZ_cr20(mes_evet);
 
             XYZCalcCR20 xyz_cr20 = new XYZCalcCR20();
             xyz_cr20.GetSetInfo(false);

@@ -125,16 +125,14 @@ namespace ObsaNo
                 // past its end.
                 Array.Resize(ref send_pakect_data.SendVariableData, (int)send_pakect_data.SendFixData.TotalDataSize);
                 /* ファイルNo */
-                Byte[] file_no_byte = new Byte[4];
-                file_no_byte = BitConverter.GetBytes(this.file_no);
+                Byte[] file_no_byte = BitConverter.GetBytes(this.file_no);
                 // The reply offsets (BCU_POINT and the others) are a separate layout from these
                 // request offsets.
                 file_no_byte.CopyTo(send_pakect_data.SendVariableData, 0);
                 /* ファイルアクセス方法 */
-                Byte[] file_access_byte = new Byte[4];
                 // The enum is sent as a UInt32, so its numeric values must match the ones the
                 // device expects.
-                file_access_byte = BitConverter.GetBytes((UInt32)this.file_access);
+                Byte[] file_access_byte = BitConverter.GetBytes((UInt32)this.file_access);
                 file_access_byte.CopyTo(send_pakect_data.SendVariableData, 4);
             }
             else

@@ -189,13 +189,11 @@ namespace ObsaNo
                 // The buffer is sized to 8 bytes first so that both CopyTo calls fit.
                 Array.Resize(ref send_pakect_data.SendVariableData, (int)send_pakect_data.SendFixData.TotalDataSize);
                 /* ファイルNo */
-                Byte[] file_no_byte = new Byte[4];
-                file_no_byte = BitConverter.GetBytes(this.file_no);
+                Byte[] file_no_byte = BitConverter.GetBytes(this.file_no);
                 // Offset 0 matches FILE_NO_POINT.
                 file_no_byte.CopyTo(send_pakect_data.SendVariableData, 0);
                 /* ファイルアクセス方法 */
-                Byte[] file_access_byte = new Byte[4];
-                file_access_byte = BitConverter.GetBytes((UInt32)this.file_access);
+                Byte[] file_access_byte = BitConverter.GetBytes((UInt32)this.file_access);
                 // Offset 4 matches FILE_ACCESS_POINT.
                 file_access_byte.CopyTo(send_pakect_data.SendVariableData, 4);
             }

@@ -112,12 +112,10 @@ namespace ObsaNo
                 // The buffer is grown to 8 bytes before both writes.
                 Array.Resize(ref send_pakect_data.SendVariableData, (int)send_pakect_data.SendFixData.TotalDataSize);
                 /* ファイルNo */
-                Byte[] file_no_byte = new Byte[4];
-                file_no_byte = BitConverter.GetBytes(this.file_no);
+                Byte[] file_no_byte = BitConverter.GetBytes(this.file_no);
                 file_no_byte.CopyTo(send_pakect_data.SendVariableData, 0);
                 /* ファイルアクセス方法 */
-                Byte[] file_access_byte = new Byte[4];
-                file_access_byte = BitConverter.GetBytes((UInt32)this.file_access);
+                Byte[] file_access_byte = BitConverter.GetBytes((UInt32)this.file_access);
                 // Offset 4 matches FILE_ACCESS_POINT.
                 file_access_byte.CopyTo(send_pakect_data.SendVariableData, 4);
             }

@@ -202,13 +202,11 @@ namespace ObsaNo
                 // The 8-byte request buffer is sized before both writes.
                 Array.Resize(ref send_pakect_data.SendVariableData, (int)send_pakect_data.SendFixData.TotalDataSize);
                 /* ファイルNo */
-                Byte[] file_no_byte = new Byte[4];
-                file_no_byte = BitConverter.GetBytes(this.file_no);
+                Byte[] file_no_byte = BitConverter.GetBytes(this.file_no);
                 // Offset 0 matches FILE_NO_POINT.
                 file_no_byte.CopyTo(send_pakect_data.SendVariableData, 0);
                 /* ファイルアクセス方法 */
-                Byte[] file_access_byte = new Byte[4];
-                file_access_byte = BitConverter.GetBytes((UInt32)this.file_access);
+                Byte[] file_access_byte = BitConverter.GetBytes((UInt32)this.file_access);
                 // Offset 4 matches FILE_ACCESS_POINT; the UI offsets above index the reply, where
                 // each entry takes 40 bytes (three 12-byte fields plus a 4-byte WRNG).
                 file_access_byte.CopyTo(send_pakect_data.SendVariableData, 4);

@@ -265,10 +265,9 @@ namespace ObsaNo
 				//可変データ領域初期化
 				Array.Resize(ref send_pakect_data.SendVariableData, (int)send_pakect_data.SendFixData.TotalDataSize);
 				//送信データ設定
-				byte[] Type = new byte[4];
 				// BitConverter writes in machine byte order, which is little-endian on the Windows
 				// targets of .NET Framework, so 1 becomes 01 00 00 00.
-				Type = BitConverter.GetBytes(AppType);
+				byte[] Type = BitConverter.GetBytes(AppType);
 				Type.CopyTo(send_pakect_data.SendVariableData, START_END_APP_TYPE_POINT);
 			}
 			else
@@ -386,15 +385,13 @@ namespace ObsaNo
 				byte[] Target_h = BitConverter.GetBytes(target_data_h);
 				Target_h.CopyTo(send_pakect_data.SendVariableData, TARGET_H_POINT);
 				
-				byte[] Target_mask = new byte[4];
 				// Enum values go on the wire as their underlying number in 4 bytes.
-				Target_mask = BitConverter.GetBytes((uint)target_mask_id);
+				byte[] Target_mask = BitConverter.GetBytes((uint)target_mask_id);
 				Target_mask.CopyTo(send_pakect_data.SendVariableData, TARGET_MASK_POINT);
 				
-				byte[] Target_year = new byte[4];
 				// Each date and time part takes its own 4-byte int, so the year 2024 is sent as a
 				// whole number and is not reduced to two digits.
-				Target_year = BitConverter.GetBytes(target_time.Year);
+				byte[] Target_year = BitConverter.GetBytes(target_time.Year);
 				Target_year.CopyTo(send_pakect_data.SendVariableData, TARGET_YEAR_POINT);
 				
 				byte[] Target_month = BitConverter.GetBytes(target_time.Month);

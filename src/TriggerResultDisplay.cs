@@ -250,20 +250,16 @@ namespace ObsaNo
                 {
                     // The first 16 bytes (offsets 0, 4, 8, 12) share the same layout in every
                     // mode.
-                    byte[] buff_trigger_info = new byte[DATA_SIZE];
-                    buff_trigger_info = BitConverter.GetBytes( (UInt32)triggerDispData.trigger_info );
+                    byte[] buff_trigger_info = BitConverter.GetBytes( (UInt32)triggerDispData.trigger_info );
                     buff_trigger_info.CopyTo(send_pakect_data.SendVariableData, TRIGGER_SEND_INFO_POINT);
 
-                    byte[] buff_err = new byte[DATA_SIZE];
-                    buff_err = BitConverter.GetBytes(triggerDispData.err);
+                    byte[] buff_err = BitConverter.GetBytes(triggerDispData.err);
                     buff_err.CopyTo(send_pakect_data.SendVariableData, ERR_POINT);
 
-                    byte[] buff_err_info = new byte[DATA_SIZE];
-                    buff_err_info = BitConverter.GetBytes(triggerDispData.err_info);
+                    byte[] buff_err_info = BitConverter.GetBytes(triggerDispData.err_info);
                     buff_err_info.CopyTo(send_pakect_data.SendVariableData, ERR_INFO_POINT);
 
-                    byte[] buff_sid = new byte[DATA_SIZE];
-                    buff_sid = BitConverter.GetBytes( (UInt32)triggerDispData.sid );
+                    byte[] buff_sid = BitConverter.GetBytes( (UInt32)triggerDispData.sid );
                     buff_sid.CopyTo(send_pakect_data.SendVariableData, SID_POINT);
                 }
 
@@ -299,76 +295,58 @@ namespace ObsaNo
                             byte[] buff_data_4 = Encoding.ASCII.GetBytes(triggerDispData.data4);
                             buff_data_4.CopyTo(send_pakect_data.SendVariableData, DATA_4_POINT);
 
-                            byte[] buff_tolerance_1 = new byte[DATA_SIZE];
-                            buff_tolerance_1 = BitConverter.GetBytes(triggerDispData.tolerance1);
+                            byte[] buff_tolerance_1 = BitConverter.GetBytes(triggerDispData.tolerance1);
                             buff_tolerance_1.CopyTo(send_pakect_data.SendVariableData, TOLERANCE_1_POINT);
 
-                            byte[] buff_tolerance_2 = new byte[DATA_SIZE];
-                            buff_tolerance_2 = BitConverter.GetBytes(triggerDispData.tolerance2);
+                            byte[] buff_tolerance_2 = BitConverter.GetBytes(triggerDispData.tolerance2);
                             buff_tolerance_2.CopyTo(send_pakect_data.SendVariableData, TOLERANCE_2_POINT);
 
-                            byte[] buff_tolerance_3 = new byte[DATA_SIZE];
-                            buff_tolerance_3 = BitConverter.GetBytes(triggerDispData.tolerance3);
+                            byte[] buff_tolerance_3 = BitConverter.GetBytes(triggerDispData.tolerance3);
                             buff_tolerance_3.CopyTo(send_pakect_data.SendVariableData, TOLERANCE_3_POINT);
 
-                            byte[] buff_tolerance_4 = new byte[DATA_SIZE];
-                            buff_tolerance_4 = BitConverter.GetBytes(triggerDispData.tolerance4);
+                            byte[] buff_tolerance_4 = BitConverter.GetBytes(triggerDispData.tolerance4);
                             buff_tolerance_4.CopyTo(send_pakect_data.SendVariableData, TOLERANCE_4_POINT);
 
-                            byte[] buff_wrng_1 = new byte[DATA_SIZE];
-                            buff_wrng_1 = BitConverter.GetBytes(triggerDispData.wrng1);
+                            byte[] buff_wrng_1 = BitConverter.GetBytes(triggerDispData.wrng1);
                             buff_wrng_1.CopyTo(send_pakect_data.SendVariableData, WRNG_1_POINT);
 
-                            byte[] buff_wrng_2 = new byte[DATA_SIZE];
-                            buff_wrng_2 = BitConverter.GetBytes(triggerDispData.wrng2);
+                            byte[] buff_wrng_2 = BitConverter.GetBytes(triggerDispData.wrng2);
                             buff_wrng_2.CopyTo(send_pakect_data.SendVariableData, WRNG_2_POINT);
 
-                            byte[] buff_wrng_3 = new byte[DATA_SIZE];
-                            buff_wrng_3 = BitConverter.GetBytes(triggerDispData.wrng3);
+                            byte[] buff_wrng_3 = BitConverter.GetBytes(triggerDispData.wrng3);
                             buff_wrng_3.CopyTo(send_pakect_data.SendVariableData, WRNG_3_POINT);
 
-                            byte[] buff_wrng_4 = new byte[DATA_SIZE];
-                            buff_wrng_4 = BitConverter.GetBytes(triggerDispData.wrng4);
+                            byte[] buff_wrng_4 = BitConverter.GetBytes(triggerDispData.wrng4);
                             buff_wrng_4.CopyTo(send_pakect_data.SendVariableData, WRNG_4_POINT);
 
-                            byte[] buff_cnt = new byte[DATA_SIZE];
-                            buff_cnt = BitConverter.GetBytes(triggerDispData.cnt);
+                            byte[] buff_cnt = BitConverter.GetBytes(triggerDispData.cnt);
                             buff_cnt.CopyTo(send_pakect_data.SendVariableData, CNT_POINT);
 
-                            byte[] buff_ave_cnt = new byte[DATA_SIZE];
-                            buff_ave_cnt = BitConverter.GetBytes(triggerDispData.ave_cnt);
+                            byte[] buff_ave_cnt = BitConverter.GetBytes(triggerDispData.ave_cnt);
                             buff_ave_cnt.CopyTo(send_pakect_data.SendVariableData, AVE_CNT_POINT);
 
-                            byte[] buff_threshole = new byte[DATA_SIZE];
-                            buff_threshole = BitConverter.GetBytes(triggerDispData.threshole);
+                            byte[] buff_threshole = BitConverter.GetBytes(triggerDispData.threshole);
                             buff_threshole.CopyTo(send_pakect_data.SendVariableData, THRESHOLD_POINT);
 
-                            byte[] buff_tolerance_ave_cond = new byte[DATA_SIZE];
-                            buff_tolerance_ave_cond = BitConverter.GetBytes(triggerDispData.tolerance_ave_cond);
+                            byte[] buff_tolerance_ave_cond = BitConverter.GetBytes(triggerDispData.tolerance_ave_cond);
                             buff_tolerance_ave_cond.CopyTo(send_pakect_data.SendVariableData, TOLERANCE_AVE_CONDITION_POINT);
 
-                            byte[] buff_data_no1 = new byte[DATA_SIZE];
-                            buff_data_no1 = BitConverter.GetBytes(triggerDispData.data_no1);
+                            byte[] buff_data_no1 = BitConverter.GetBytes(triggerDispData.data_no1);
                             buff_data_no1.CopyTo(send_pakect_data.SendVariableData, DATA_NO_1_POINT);
 
-                            byte[] buff_data_no2 = new byte[DATA_SIZE];
-                            buff_data_no2 = BitConverter.GetBytes(triggerDispData.data_no2);
+                            byte[] buff_data_no2 = BitConverter.GetBytes(triggerDispData.data_no2);
                             buff_data_no2.CopyTo(send_pakect_data.SendVariableData, DATA_NO_2_POINT);
 
-                            byte[] buff_tim_ave = new byte[DATA_SIZE];
-                            buff_tim_ave = BitConverter.GetBytes(triggerDispData.tim_ave);
+                            byte[] buff_tim_ave = BitConverter.GetBytes(triggerDispData.tim_ave);
                             buff_tim_ave.CopyTo(send_pakect_data.SendVariableData, TIM_AVE_POINT);
 
-                            byte[] buff_disp_part = new byte[DATA_SIZE];
-                            buff_disp_part = BitConverter.GetBytes((UInt32)triggerDispData.disp_part);
+                            byte[] buff_disp_part = BitConverter.GetBytes((UInt32)triggerDispData.disp_part);
                             buff_disp_part.CopyTo(send_pakect_data.SendVariableData,DISP_PART_POINT);
 
-                            byte[] buff_buzz = new byte[DATA_SIZE];
-                            buff_buzz = BitConverter.GetBytes(triggerDispData.buzz);
+                            byte[] buff_buzz = BitConverter.GetBytes(triggerDispData.buzz);
                             buff_buzz.CopyTo(send_pakect_data.SendVariableData, BUZZ_POINT);
 
-                            byte[] buff_led = new byte[DATA_SIZE];
-                            buff_led = BitConverter.GetBytes(triggerDispData.led);
+                            byte[] buff_led = BitConverter.GetBytes(triggerDispData.led);
                             buff_led.CopyTo(send_pakect_data.SendVariableData, LED_POINT);
                         }
                         break;
@@ -379,20 +357,16 @@ namespace ObsaNo
                     case COLOR_MODE.UI:         // フォロー向け　ボディ
                     case COLOR_MODE.UI_2:       // フォロー向け　ボディ
                         {
-                            byte[] buff_data_no1 = new byte[DATA_SIZE];
-                            buff_data_no1 = BitConverter.GetBytes(triggerDispData.data_no1);
+                            byte[] buff_data_no1 = BitConverter.GetBytes(triggerDispData.data_no1);
                             buff_data_no1.CopyTo(send_pakect_data.SendVariableData, TITLE_1_POINT);
 
-                            byte[] buff_disp_part = new byte[DATA_SIZE];
-                            buff_disp_part = BitConverter.GetBytes((UInt32)triggerDispData.disp_part);
+                            byte[] buff_disp_part = BitConverter.GetBytes((UInt32)triggerDispData.disp_part);
                             buff_disp_part.CopyTo(send_pakect_data.SendVariableData, EX_DISP_PART_POINT);
 
-                            byte[] buff_buzz = new byte[DATA_SIZE];
-                            buff_buzz = BitConverter.GetBytes(triggerDispData.buzz);
+                            byte[] buff_buzz = BitConverter.GetBytes(triggerDispData.buzz);
                             buff_buzz.CopyTo(send_pakect_data.SendVariableData, TITLE_2_POINT);
 
-                            byte[] buff_led = new byte[DATA_SIZE];
-                            buff_led = BitConverter.GetBytes(triggerDispData.led);
+                            byte[] buff_led = BitConverter.GetBytes(triggerDispData.led);
                             buff_led.CopyTo(send_pakect_data.SendVariableData, EX_LED_POINT);
 
                             byte[] buff_title_1 = Encoding.ASCII.GetBytes(triggerDispData.title1);
@@ -425,24 +399,19 @@ namespace ObsaNo
                             byte[] buff_data_5 = Encoding.ASCII.GetBytes(triggerDispData.data5);
                             buff_data_5.CopyTo(send_pakect_data.SendVariableData, UI_DATA_5_POINT);
 
-                            byte[] buff_wrng_1 = new byte[DATA_SIZE];
-                            buff_wrng_1 = BitConverter.GetBytes(triggerDispData.wrng1);
+                            byte[] buff_wrng_1 = BitConverter.GetBytes(triggerDispData.wrng1);
                             buff_wrng_1.CopyTo(send_pakect_data.SendVariableData, UI_WRNG_1_POINT);
 
-                            byte[] buff_wrng_2 = new byte[DATA_SIZE];
-                            buff_wrng_2 = BitConverter.GetBytes(triggerDispData.wrng2);
+                            byte[] buff_wrng_2 = BitConverter.GetBytes(triggerDispData.wrng2);
                             buff_wrng_2.CopyTo(send_pakect_data.SendVariableData, UI_WRNG_2_POINT);
 
-                            byte[] buff_wrng_3 = new byte[DATA_SIZE];
-                            buff_wrng_3 = BitConverter.GetBytes(triggerDispData.wrng3);
+                            byte[] buff_wrng_3 = BitConverter.GetBytes(triggerDispData.wrng3);
                             buff_wrng_3.CopyTo(send_pakect_data.SendVariableData, UI_WRNG_3_POINT);
 
-                            byte[] buff_wrng_4 = new byte[DATA_SIZE];
-                            buff_wrng_4 = BitConverter.GetBytes(triggerDispData.wrng4);
+                            byte[] buff_wrng_4 = BitConverter.GetBytes(triggerDispData.wrng4);
                             buff_wrng_4.CopyTo(send_pakect_data.SendVariableData, UI_WRNG_4_POINT);
 
-                            byte[] buff_wrng_5 = new byte[DATA_SIZE];
-                            buff_wrng_5 = BitConverter.GetBytes(triggerDispData.wrng5);
+                            byte[] buff_wrng_5 = BitConverter.GetBytes(triggerDispData.wrng5);
                             buff_wrng_5.CopyTo(send_pakect_data.SendVariableData, UI_WRNG_5_POINT);
                         }
                         break;
@@ -451,20 +420,16 @@ namespace ObsaNo
                     // database name and two result slots up to byte 84.
                     case COLOR_MODE.CCS:       // フォロー向け　CCS
                         {
-                            byte[] buff_data_no1 = new byte[DATA_SIZE];
-                            buff_data_no1 = BitConverter.GetBytes(triggerDispData.data_no1);
+                            byte[] buff_data_no1 = BitConverter.GetBytes(triggerDispData.data_no1);
                             buff_data_no1.CopyTo(send_pakect_data.SendVariableData, TITLE_1_POINT);
 
-                            byte[] buff_disp_part = new byte[DATA_SIZE];
-                            buff_disp_part = BitConverter.GetBytes((UInt32)triggerDispData.disp_part);
+                            byte[] buff_disp_part = BitConverter.GetBytes((UInt32)triggerDispData.disp_part);
                             buff_disp_part.CopyTo(send_pakect_data.SendVariableData, EX_DISP_PART_POINT);
 
-                            byte[] buff_buzz = new byte[DATA_SIZE];
-                            buff_buzz = BitConverter.GetBytes(triggerDispData.buzz);
+                            byte[] buff_buzz = BitConverter.GetBytes(triggerDispData.buzz);
                             buff_buzz.CopyTo(send_pakect_data.SendVariableData, TITLE_2_POINT);
 
-                            byte[] buff_led = new byte[DATA_SIZE];
-                            buff_led = BitConverter.GetBytes(triggerDispData.led);
+                            byte[] buff_led = BitConverter.GetBytes(triggerDispData.led);
                             buff_led.CopyTo(send_pakect_data.SendVariableData, EX_LED_POINT);
 
                             byte[] buff_db_name = Encoding.ASCII.GetBytes(triggerDispData.db_name);
@@ -476,20 +441,16 @@ namespace ObsaNo
                             byte[] buff_data2 = Encoding.ASCII.GetBytes(triggerDispData.data2);
                             buff_data2.CopyTo(send_pakect_data.SendVariableData, CCS_SECOND_DATA_POINT);
 
-                            byte[] buff_near1 = new byte[DATA_SIZE];
-                            buff_near1 = BitConverter.GetBytes(triggerDispData.near1);
+                            byte[] buff_near1 = BitConverter.GetBytes(triggerDispData.near1);
                             buff_near1.CopyTo(send_pakect_data.SendVariableData, CCS_BEST_NEAR_POINT);
 
-                            byte[] buff_near2 = new byte[DATA_SIZE];
-                            buff_near2 = BitConverter.GetBytes(triggerDispData.near2);
+                            byte[] buff_near2 = BitConverter.GetBytes(triggerDispData.near2);
                             buff_near2.CopyTo(send_pakect_data.SendVariableData, CCS_SECOND_NEAR_POINT);
 
-                            byte[] buff_wrng1 = new byte[DATA_SIZE];
-                            buff_wrng1 = BitConverter.GetBytes(triggerDispData.wrng1);
+                            byte[] buff_wrng1 = BitConverter.GetBytes(triggerDispData.wrng1);
                             buff_wrng1.CopyTo(send_pakect_data.SendVariableData, CCS_BEST_WRNG_POINT);
 
-                            byte[] buff_wrng2 = new byte[DATA_SIZE];
-                            buff_wrng2 = BitConverter.GetBytes(triggerDispData.wrng2);
+                            byte[] buff_wrng2 = BitConverter.GetBytes(triggerDispData.wrng2);
                             buff_wrng2.CopyTo(send_pakect_data.SendVariableData, CCS_SECOND_WRNG_POINT);
                         }
                         break;

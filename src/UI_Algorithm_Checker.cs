@@ -154,16 +154,14 @@ namespace ObsaNo
             while(true)
             {
                 //.の出現した初期位置。無かったら-1が帰ってくるので、終了する。
-                int dot_next = 0;
-                dot_next = src.IndexOf(".", i);
+                int dot_next = src.IndexOf(".", i);
                 if(dot_next == -1)
                 {
                     break;
                 }
 
                 //次の . が無かったら終了する。
-                int dot_next_next = 0;
-                dot_next_next = src.IndexOf(".", dot_next + 1);
+                int dot_next_next = src.IndexOf(".", dot_next + 1);
                 if (dot_next_next == -1)
                 {
                     break;

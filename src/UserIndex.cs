@@ -177,9 +177,8 @@ namespace ObsaNo
 
                 // データ格納
                 {
-                    byte[] buff_pattern      = new byte[4];
 
-                    buff_pattern = BitConverter.GetBytes((UInt32)user_index_info.pattern);
+                    byte[] buff_pattern = BitConverter.GetBytes((UInt32)user_index_info.pattern);
                     buff_pattern.CopyTo(send_pakect_data.SendVariableData, 0);
                 }
             }

@@ -57,18 +57,16 @@ namespace ObsaNo
                 Array.Resize(ref send_pakect_data.SendVariableData, (int)
                     send_pakect_data.SendFixData.TotalDataSize);
                 // 設定するデータ
-                byte[] X_Data = new byte[4];
                 // BitConverter uses the machine's byte order, little-endian on x86/x64 Windows.
                 // The byte order on the wire follows the host. The byte[4] allocated above is
                 // replaced by this result.
-                X_Data = BitConverter.GetBytes(XYZ_Data[0]);
+                byte[] X_Data = BitConverter.GetBytes(XYZ_Data[0]);
                 // Array.Resize above kept any old bytes, but X, Y and Z together overwrite all 12.
                 X_Data.CopyTo(send_pakect_data.SendVariableData, XYZ_CALC_BC10_SEND_XYZ_X_POINT);
 
-                byte[] Y_Data = new byte[4];
                 // Throws IndexOutOfRangeException if SetOption was given fewer than three values.
                 // X has already been written by then.
-                Y_Data = BitConverter.GetBytes(XYZ_Data[1]);
+                byte[] Y_Data = BitConverter.GetBytes(XYZ_Data[1]);
                 Y_Data.CopyTo(send_pakect_data.SendVariableData, XYZ_CALC_BC10_SEND_XYZ_Y_POINT);
 
                 byte[] Z_Data = BitConverter.GetBytes(XYZ_Data[2]);

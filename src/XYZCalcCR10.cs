@@ -40,10 +40,9 @@ namespace ObsaNo
                 Array.Resize(ref send_pakect_data.SendVariableData, (int)send_pakect_data.SendFixData.TotalDataSize);
 
                 //X
-                byte[] xyz_x = new byte[4];
                 // BitConverter uses the machine's byte order, so on x86 each float goes out
                 // little-endian.
-                xyz_x = BitConverter.GetBytes(XYZ_Data[0]);
+                byte[] xyz_x = BitConverter.GetBytes(XYZ_Data[0]);
                 xyz_x.CopyTo(send_pakect_data.SendVariableData, XYZ_CALC_CR10_SEND_XYZ_X_POINT);
 
                 //Y

@@ -85,19 +85,16 @@ namespace ObsaNo
                 // The buffer is sized to 12 bytes before writing.
                 Array.Resize(ref send_pakect_data.SendVariableData, (int)send_pakect_data.SendFixData.TotalDataSize);
                 /* XYZ_X */
-                Byte[] XYZ_X_byte = new Byte[4];
                 // XYZ_Data needs at least three elements.
-                XYZ_X_byte = BitConverter.GetBytes(XYZ_Data[0]);
+                Byte[] XYZ_X_byte = BitConverter.GetBytes(XYZ_Data[0]);
                 XYZ_X_byte.CopyTo(send_pakect_data.SendVariableData, 0);
 
                 /* XYZ_Y */
-                Byte[] XYZ_Y_byte = new Byte[4];
-                XYZ_Y_byte = BitConverter.GetBytes(XYZ_Data[1]);
+                Byte[] XYZ_Y_byte = BitConverter.GetBytes(XYZ_Data[1]);
                 XYZ_Y_byte.CopyTo(send_pakect_data.SendVariableData, 4);
 
                 /* XYZ_Z */
-                Byte[] XYZ_Z_byte = new Byte[4];
-                XYZ_Z_byte = BitConverter.GetBytes(XYZ_Data[2]);
+                Byte[] XYZ_Z_byte = BitConverter.GetBytes(XYZ_Data[2]);
                 XYZ_Z_byte.CopyTo(send_pakect_data.SendVariableData, 8);
 
             }
