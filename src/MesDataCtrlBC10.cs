@@ -51,7 +51,6 @@ namespace ObsaNo
                 SampleXYZData[1] = BitConverter.ToSingle(receive_data, 16);
                 SampleXYZData[2] = BitConverter.ToSingle(receive_data, 20);
                 AfterMesMaskID = (MaskID.MASK_ID)BitConverter.ToUInt32(receive_data, 24); // MaskID.MASK_ID
-                //REQ-012
                 this.WrngInfo = (MeasureExe.WRNG_INFO)BitConverter.ToUInt32(receive_data, 28); // Wrng
 
             }
@@ -112,7 +111,6 @@ namespace ObsaNo
                 AveData[1] = BitConverter.ToSingle(receive_data, 0); // L*
                 AveData[2] = BitConverter.ToSingle(receive_data, 4); // a*
                 AveData[3] = BitConverter.ToSingle(receive_data, 8); // b*
-                //REQ-012
                 AveData[0] = BitConverter.ToSingle(receive_data, 12); // BCU
             }
             catch
@@ -124,7 +122,6 @@ namespace ObsaNo
 
         public bool CheckWrngInfoAve()
         {
-            //REQ-012
             foreach (AbsoDataBC10 data in MesData)
             {
                 if (data.DataWrng == DataWrng.NG)

@@ -32,7 +32,6 @@ namespace ObsaNo
         public MesDataCtrlCR20()
         {
         }
-        //REQ-008
         public float GetAbsoData(MesDataBase.COLOR_TYPE_CR20 color_type)
         {
             return ( this.AbsoData[(int)color_type] );
@@ -51,7 +50,6 @@ namespace ObsaNo
                 }
                 else
                 {
-                    //REQ-003
                     retStr = RalrerenUtilFtoa(MesDataBase.ColorTypeToMesPtn[color_type], GetAbsoData(color_type));
                 }
                 return (retStr);
@@ -69,7 +67,6 @@ namespace ObsaNo
 
         public float GetAveData(MesDataBase.COLOR_TYPE_CR20 color_type)
         {
-            //REQ-008
             return ( this.AveData[(int)color_type] );
         }
 
@@ -84,7 +81,6 @@ namespace ObsaNo
                 }
                 else
                 {
-                    //REQ-003
                     retStr = RalrerenUtilFtoa(MesDataBase.ColorTypeToMesPtn[color_type], GetAveData(color_type));
                 }
                 return (retStr);
@@ -193,7 +189,6 @@ namespace ObsaNo
                 AveData[16] = BitConverter.ToSingle(receive_data, 56);
                 AveData[17] = BitConverter.ToSingle(receive_data, 60);
 
-                //REQ-008
                 AveData[9] = xyz_data[0];  // X Y Z
                 AveData[10] = xyz_data[1];
                 AveData[11] = xyz_data[2];
@@ -213,7 +208,6 @@ namespace ObsaNo
                 // This model never shows BCU: asking for it falls back to NONE, and every other
                 // mode is stored as given.
                 case COLOR_MODE.BCU:
-                    //REQ-002
                     this.ColorMode = COLOR_MODE.NONE;
                     break;
                 default:
@@ -248,7 +242,6 @@ namespace ObsaNo
 
         public bool AddWrngInfoAbso()
         {
-            //REQ-012
             if ((this.PreDataWrng & MeasureExe.WRNG_INFO.WRNG_INFO_COUNT) == MeasureExe.WRNG_INFO.WRNG_INFO_COUNT)
             {
                 this.PastDataWrng |= MeasureExe.WRNG_INFO.WRNG_INFO_COUNT;
@@ -288,7 +281,6 @@ namespace ObsaNo
         public bool CheckWrngInfo(ref MesDataBase.WarngInfo wrng_info)
         {
             bool ret_val = false;
-            //REQ-012
             for (int i = 0; i < 5; i++)
             {
                 wrng_info.wrng[i] = MesDataBase.WrngType.OK;
@@ -306,7 +298,6 @@ namespace ObsaNo
                     }
                     break;
                 case MesDataBase.WarngInfo.CheckType.COUNT_AVE:
-                    //REQ-012
                     if (CheckWrngInfoAve(MesDataBase.WrngTypeCR20.COUNT))
                     {
                         for (int i = 0; i < 5; i++)
@@ -331,7 +322,6 @@ namespace ObsaNo
                     }
                     break;
                 case MesDataBase.WarngInfo.CheckType.WI_TINT_AVE:
-                    //REQ-012
                     if (CheckWrngInfoAve(MesDataBase.WrngTypeCR20.WI))
                     {
                         wrng_info.wrng[0] = MesDataBase.WrngType.NG;

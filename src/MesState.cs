@@ -23,7 +23,6 @@ namespace ObsaNo
 
             return(true);
         }
-        //REQ-014
         bool RingBuzzer(Communication CommInst, BuzzerExe.SOUND_TYPE buzzer_sound_type)
         {
             // BUZZER_NONE returns straight away without sending anything.
