@@ -8,14 +8,14 @@ using Xunit;
 
 namespace ObsaNo.Tests
 {
-    /// <summary>J31..J35 the CR20 colour-chart (CCS) database on its own tab.</summary>
+    /// <summary>The CR20 colour-chart (CCS) database on its own tab.</summary>
     public class CcsTests
     {
         const string Chart = "Chart1\r\n3\r\nred,40.0,60.5,40.0\r\ngreen,50,-50.0,30.0\r\nblue,30.0,20.0,-60.0\r\n";
         static readonly string[] ChartRows = { "1,red,40.0,60.5,40.0", "2,green,50.0,-50.0,30.0", "3,blue,30.0,20.0,-60.0" };
 
         [Fact]
-        public void J31_ReadShowsTheChartStoredInTheInstrument()
+        public void ReadShowsTheChartStoredInTheInstrument()
         {
             using (var s = new Session("CR20"))
             {
@@ -40,7 +40,7 @@ namespace ObsaNo.Tests
         }
 
         [Fact]
-        public void J32_ImportShowsTheFileAsEdited()
+        public void ImportShowsTheFileAsEdited()
         {
             using (var s = new Session("CR20"))
             {
@@ -68,7 +68,7 @@ namespace ObsaNo.Tests
         }
 
         [Fact]
-        public void J33_EditTheTable()
+        public void EditTheTable()
         {
             using (var s = new Session("CR20"))
             {
@@ -130,7 +130,7 @@ namespace ObsaNo.Tests
         }
 
         [Fact]
-        public void J34_WriteStoresTheTableAndMeasurementsMatchIt()
+        public void WriteStoresTheTableAndMeasurementsMatchIt()
         {
             using (var s = new Session("CR20", "41.24 21.26 1.93\n"))   // sRGB red
             {
@@ -160,7 +160,7 @@ namespace ObsaNo.Tests
         }
 
         [Fact]
-        public void J35_ExportWritesTheFileImportReads()
+        public void ExportWritesTheFileImportReads()
         {
             using (var s = new Session("CR20"))
             {
@@ -189,7 +189,7 @@ namespace ObsaNo.Tests
         }
 
         [Fact]
-        public void J31_J34_InstrumentErrorsAreReported()
+        public void InstrumentErrorsAreReported()
         {
             using (var s = new Session("CR20", options: "fail=ER00:DCCG,DCCS"))
             {
@@ -205,7 +205,7 @@ namespace ObsaNo.Tests
             }
         }
 
-        /// <summary>The checks of the CSV import (J32): each file is refused with its message, or loads.</summary>
+        /// <summary>The checks of the CSV import: each file is refused with its message, or loads.</summary>
         public class ImportRules : IClassFixture<ImportRules.Window>
         {
             public sealed class Window : IDisposable

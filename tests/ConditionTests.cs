@@ -6,7 +6,7 @@ using Xunit;
 
 namespace ObsaNo.Tests
 {
-    /// <summary>J12 mask mode, J13 CR10 preset, J14 averaging, J15 tolerances, J16 Lab/LCh for differences.</summary>
+    /// <summary>Mask mode, CR10 preset, averaging, tolerances, Lab/LCh for differences.</summary>
     public class ConditionTests
     {
         static readonly string OutOfRange = WordsList.Msg[CommonDef.LANG_TYPE.LANG_EN][PopupMsg.msgType.OUT_RANGE_DATA];

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace ObsaNo.Tests
 {
-    /// <summary>J23 browse the stored data, J24 copy the sample list, J25 save it to the PC, J26 delete (and recovery).</summary>
+    /// <summary>Browse the stored data, copy the sample list, save it to the PC, delete (and recovery).</summary>
     public class DataListTests
     {
         static string Msg(PopupMsg.msgType type) { return WordsList.Msg[CommonDef.LANG_TYPE.LANG_EN][type]; }

@@ -10,8 +10,8 @@ using Xunit;
 namespace ObsaNo.Tests
 {
     /// <summary>
-    /// J17 measure and show, J18 auto-save CSV, J19 white calibration, J20 series (undo, reset,
-    /// average view, Save Avg.), J21 CR10 target, J22 trigger mode. Expected values are worked
+    /// Measure and show, auto-save CSV, white calibration, series (undo, reset,
+    /// average view, Save Avg.), CR10 target, trigger mode. Expected values are worked
     /// out here from the samples' XYZ (CIE 1976, D65 / 2°).
     /// </summary>
     public class MeasureTests
@@ -111,7 +111,7 @@ namespace ObsaNo.Tests
         [InlineData("CR10")]
         [InlineData("CR20")]
         [InlineData("BC10")]
-        public void J17_MeasureShowsTheValuesOfEachReading(string model)
+        public void MeasureShowsTheValuesOfEachReading(string model)
         {
             using (var s = Open(model))
             {
@@ -209,7 +209,7 @@ namespace ObsaNo.Tests
         [InlineData("CR10", "1000101")]
         [InlineData("CR20", "2000202")]
         [InlineData("BC10", "3000303")]
-        public void J18_AutoSaveWritesACsvFileForEachReadingInTheChosenFolder(string model, string serial)
+        public void AutoSaveWritesACsvFileForEachReadingInTheChosenFolder(string model, string serial)
         {
             using (var s = Open(model))
             {
@@ -261,7 +261,7 @@ namespace ObsaNo.Tests
         }
 
         [Fact]
-        public void J18_AFolderGoneWhenMeasuringIsAskedForAgainAndSavingOffWritesNothing()
+        public void AFolderGoneWhenMeasuringIsAskedForAgainAndSavingOffWritesNothing()
         {
             using (var s = Open("CR20"))
             {
@@ -291,7 +291,7 @@ namespace ObsaNo.Tests
         [Theory]
         [InlineData("CR20", "Lbl_CR20Sample_Lab_L")]
         [InlineData("BC10", "Lbl_BC10Sample_Lab_L")]
-        public void J19_WhiteCalibrationRunsItsThreeStepsThenMeasuringIsOffered(string model, string valueL)
+        public void WhiteCalibrationRunsItsThreeStepsThenMeasuringIsOffered(string model, string valueL)
         {
             using (var s = Open(model, "needcal"))
             {
@@ -312,7 +312,7 @@ namespace ObsaNo.Tests
         }
 
         [Fact]
-        public void J20_SeriesUndoResetAverageViewAndSaveAverage()
+        public void SeriesUndoResetAverageViewAndSaveAverage()
         {
             double[] l1 = Lab(S[0]), l2 = Lab(S[1]), ave = Lab(Mean(S[0], S[1]));
             using (var s = Open("CR20"))
@@ -384,7 +384,7 @@ namespace ObsaNo.Tests
         }
 
         [Fact]
-        public void J21_TargetIsWrittenToTheInstrumentClearedAndCalledBack()
+        public void TargetIsWrittenToTheInstrumentClearedAndCalledBack()
         {
             using (var s = Open("CR10"))
             {
@@ -418,7 +418,7 @@ namespace ObsaNo.Tests
         [InlineData("CR10", "Lbl_TargetL", "Lbl_SampleDa")]
         [InlineData("CR20", "Lbl_CR20Sample_Lab_L", "Lbl_CR20Sample_Lab_a")]
         [InlineData("BC10", "Lbl_BC10Sample_Lab_L", "Lbl_BC10Sample_Lab_a")]
-        public void J22_TriggerModeShowsReadingsTakenWithTheInstrumentsButton(string model, string first, string second)
+        public void TriggerModeShowsReadingsTakenWithTheInstrumentsButton(string model, string first, string second)
         {
             using (var s = Open(model))
             {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace ObsaNo.Tests
 {
-    /// <summary>J2 exit, J3 status polling, J4-J11 the instrument's settings.</summary>
+    /// <summary>Exit, status polling, the instrument's settings.</summary>
     public class SettingsTests
     {
         static string Msg(PopupMsg.msgType type) { return WordsList.Msg[CommonDef.LANG_TYPE.LANG_EN][type]; }
@@ -54,7 +54,7 @@ namespace ObsaNo.Tests
             Assert.True(s.Closed, "the window stayed open: " + string.Join(" / ", s.Messages));
         }
 
-        // ---------------------------------------------------------------- J2 exit
+        // ---------------------------------------------------------------- exit
 
         [Fact]
         public void ExitAsksAndOnNoStaysOnYesCloses()
@@ -93,7 +93,7 @@ namespace ObsaNo.Tests
             }
         }
 
-        // ---------------------------------------------------------------- J3 status polling
+        // ---------------------------------------------------------------- status polling
 
         [Fact]
         public void LostInstrumentClosesTheProgramWithItsMessage()
@@ -120,7 +120,7 @@ namespace ObsaNo.Tests
             }
         }
 
-        // ---------------------------------------------------------------- J4 language
+        // ---------------------------------------------------------------- language
 
         [Theory]
         [InlineData("CR10", "rdBtn_Language_Chinese", CommonDef.LANG_TYPE.LANG_CH, "退出", "保存到仪器")]
@@ -143,7 +143,7 @@ namespace ObsaNo.Tests
             }
         }
 
-        // ---------------------------------------------------------------- J5 clock
+        // ---------------------------------------------------------------- clock
 
         [Fact]
         public void ClockIsReadAndSetToThePcTime()
@@ -166,7 +166,7 @@ namespace ObsaNo.Tests
             }
         }
 
-        // ---------------------------------------------------------------- J6 buzzer, J7 LED, J8 auto power-off
+        // ---------------------------------------------------------------- buzzer, LED, auto power-off
 
         [Theory]
         [InlineData("CR10")]
@@ -197,7 +197,7 @@ namespace ObsaNo.Tests
             }
         }
 
-        // ---------------------------------------------------------------- J9 data save, J10 the instrument's menu items
+        // ---------------------------------------------------------------- data save, the instrument's menu items
 
         [Theory]
         [InlineData("CR10", new[] { "chkBx_data_save", "chkBx_auto_off", "chkBx_target_mask_setting", "chkBx_average_setting", "chkBx_toleranceDE_setting", "chkBx_preset_setting" })]
@@ -246,7 +246,7 @@ namespace ObsaNo.Tests
             }
         }
 
-        // ---------------------------------------------------------------- J11 BC10 legacy mode
+        // ---------------------------------------------------------------- BC10 legacy mode
 
         [Fact]
         public void LegacyModeIsSwitchedOnTheBc10()

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace ObsaNo.Tests
 {
-    /// <summary>J1 start, J2 exit, J3 status polling.</summary>
+    /// <summary>Start, exit, status polling.</summary>
     public class StartExitTests
     {
         [Theory]

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace ObsaNo.Tests
 {
-    /// <summary>J27 read, J28 edit, J29 write and J30 clear the CR20 user-index patterns.</summary>
+    /// <summary>Read, edit, write and clear the CR20 user-index patterns.</summary>
     public class UserIndexTests
     {
         /// <summary>
