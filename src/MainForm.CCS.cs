@@ -315,7 +315,7 @@ namespace ObsaNo
                     }
                     // The lower bound for L is CLASS_LABEL_MAX_NUM / 10, not a fixed literal, so
                     // changing that constant moves the minimum L accepted.
-                    if (L < ((decimal)CLASS_LABEL_MAX_NUM / (decimal)10) || CCS_L_MAX < L)
+                    if (L < ((decimal)CLASS_LABEL_MAX_NUM / 10) || CCS_L_MAX < L)
                     {
                         kret = PopupMsg.msgType.CCS_FILE_READ_DATA_ERR; // 数値範囲が適切でない場合
                         break;

@@ -41,7 +41,7 @@ namespace ObsaNo
                 }
 
                 // 平均値計測
-                setCondParam.AveOnOff = 1;
+                setCondParam.AveOnOff = ConditionParam.ON;
                 cond_info.SetOption(setCondParam);
                 PacketDataControl packet_info = new PacketDataControl();
                 if (commInst.SendReceiveProcess(cond_info, packet_info) == false)
@@ -104,11 +104,11 @@ namespace ObsaNo
                 // ONまたはOFF書き込み
                 if (Checkbox_ToleranceDE.Checked == false)
                 {
-                    setCondParam.DE_OnOff = 1;
+                    setCondParam.DE_OnOff = ConditionParam.ON;
                 }
                 else
                 {
-                    setCondParam.DE_OnOff = 0;
+                    setCondParam.DE_OnOff = ConditionParam.OFF;
                 }
 
                 cond_info.SetOption(setCondParam);
@@ -159,11 +159,11 @@ namespace ObsaNo
             // ONまたはOFF書き込み
             if (Checkbox_ToleranceDL.Checked == false)
             {
-                setCondParam.DL_OnOff = 1;
+                setCondParam.DL_OnOff = ConditionParam.ON;
             }
             else
             {
-                setCondParam.DL_OnOff = 0;
+                setCondParam.DL_OnOff = ConditionParam.OFF;
             }
             
             cond_info.SetOption(setCondParam);
@@ -213,11 +213,11 @@ namespace ObsaNo
             // ONまたはOFF書き込み
             if (Checkbox_ToleranceDa.Checked == false)
             {
-                setCondParam.Da_OnOff = 1;
+                setCondParam.Da_OnOff = ConditionParam.ON;
             }
             else
             {
-                setCondParam.Da_OnOff = 0;
+                setCondParam.Da_OnOff = ConditionParam.OFF;
             }
             
             cond_info.SetOption(setCondParam);
@@ -267,11 +267,11 @@ namespace ObsaNo
             // ONまたはOFF書き込み
             if (Checkbox_ToleranceDb.Checked == false)
             {
-                setCondParam.Db_OnOff = 1;
+                setCondParam.Db_OnOff = ConditionParam.ON;
             }
             else
             {
-                setCondParam.Db_OnOff = 0;
+                setCondParam.Db_OnOff = ConditionParam.OFF;
             }
             
             cond_info.SetOption(setCondParam);
@@ -321,11 +321,11 @@ namespace ObsaNo
             // ONまたはOFF書き込み
             if (Checkbox_ToleranceDC.Checked == false)
             {
-                setCondParam.DC_OnOff = 1;
+                setCondParam.DC_OnOff = ConditionParam.ON;
             }
             else
             {
-                setCondParam.DC_OnOff = 0;
+                setCondParam.DC_OnOff = ConditionParam.OFF;
             }
             
             cond_info.SetOption(setCondParam);
@@ -375,11 +375,11 @@ namespace ObsaNo
             // ONまたはOFF書き込み
             if (Checkbox_ToleranceDH.Checked == false)
             {
-                setCondParam.DH_OnOff = 1;
+                setCondParam.DH_OnOff = ConditionParam.ON;
             }
             else
             {
-                setCondParam.DH_OnOff = 0;
+                setCondParam.DH_OnOff = ConditionParam.OFF;
             }
             
             cond_info.SetOption(setCondParam);

@@ -727,35 +727,35 @@ namespace ObsaNo
                 // early on preset None.
                 if (rdBtn_Preset_A.Checked)
                 {
-                    cond_param_data.Select = (byte)1;
+                    cond_param_data.Select = 1;
                 }
                 else if (rdBtn_Preset_B.Checked)
                 {
-                    cond_param_data.Select = (byte)2;
+                    cond_param_data.Select = 2;
                 }
                 else
                 {
-                    cond_param_data.Select = (byte)3;
+                    cond_param_data.Select = 3;
                 }
 
                 if (rdBtn_Ave_Enable.Checked)
                 {
-                    cond_param_data.AveOnOff = (byte)1;
+                    cond_param_data.AveOnOff = ConditionParam.ON;
                 }
                 else
                 {
-                    cond_param_data.AveOnOff = (byte)0;
+                    cond_param_data.AveOnOff = ConditionParam.OFF;
                 }
                 // An empty or non-numeric count throws here and is caught below.
                 cond_param_data.AveNumberOfTimes = Convert.ToUInt32(txtBxAveNumber.Text);
 
                 if (Checkbox_ToleranceDE.Checked)
                 {
-                    cond_param_data.DE_OnOff = (byte)1;
+                    cond_param_data.DE_OnOff = ConditionParam.ON;
                 }
                 else
                 {
-                    cond_param_data.DE_OnOff = (byte)0;
+                    cond_param_data.DE_OnOff = ConditionParam.OFF;
                 }
                 // The entered decimal is multiplied back to the device's integer units. Converting
                 // to UInt32 drops any fraction left after scaling, and a negative result throws.
@@ -763,51 +763,51 @@ namespace ObsaNo
 
                 if (Checkbox_ToleranceDL.Checked)
                 {
-                    cond_param_data.DL_OnOff = (byte)1;
+                    cond_param_data.DL_OnOff = ConditionParam.ON;
                 }
                 else
                 {
-                    cond_param_data.DL_OnOff = (byte)0;
+                    cond_param_data.DL_OnOff = ConditionParam.OFF;
                 }
                 cond_param_data.DL_Threshold = (UInt32)((Convert.ToDecimal(txtBxToleranceDL.Text, LangDecimal)) * CLASS_LABEL_MAX_NUM);
 
                 if (Checkbox_ToleranceDa.Checked)
                 {
-                    cond_param_data.Da_OnOff = (byte)1;
+                    cond_param_data.Da_OnOff = ConditionParam.ON;
                 }
                 else
                 {
-                    cond_param_data.Da_OnOff = (byte)0;
+                    cond_param_data.Da_OnOff = ConditionParam.OFF;
                 }
                 cond_param_data.Da_Threshold = (UInt32)((Convert.ToDecimal(txtBxToleranceDa.Text, LangDecimal)) * CLASS_LABEL_MAX_NUM);
 
                 if (Checkbox_ToleranceDb.Checked)
                 {
-                    cond_param_data.Db_OnOff = (byte)1;
+                    cond_param_data.Db_OnOff = ConditionParam.ON;
                 }
                 else
                 {
-                    cond_param_data.Db_OnOff = (byte)0;
+                    cond_param_data.Db_OnOff = ConditionParam.OFF;
                 }
                 cond_param_data.Db_Threshold = (UInt32)((Convert.ToDecimal(txtBxToleranceDb.Text, LangDecimal)) * CLASS_LABEL_MAX_NUM);
 
                 if (Checkbox_ToleranceDC.Checked)
                 {
-                    cond_param_data.DC_OnOff = (byte)1;
+                    cond_param_data.DC_OnOff = ConditionParam.ON;
                 }
                 else
                 {
-                    cond_param_data.DC_OnOff = (byte)0;
+                    cond_param_data.DC_OnOff = ConditionParam.OFF;
                 }
                 cond_param_data.DC_Threshold = (UInt32)((Convert.ToDecimal(txtBxToleranceDC.Text, LangDecimal)) * CLASS_LABEL_MAX_NUM);
 
                 if (Checkbox_ToleranceDH.Checked)
                 {
-                    cond_param_data.DH_OnOff = (byte)1;
+                    cond_param_data.DH_OnOff = ConditionParam.ON;
                 }
                 else
                 {
-                    cond_param_data.DH_OnOff = (byte)0;
+                    cond_param_data.DH_OnOff = ConditionParam.OFF;
                 }
                 cond_param_data.DH_Threshold = (UInt32)((Convert.ToDecimal(txtBxToleranceDH.Text, LangDecimal)) * CLASS_LABEL_MAX_NUM);
 
@@ -1160,7 +1160,7 @@ namespace ObsaNo
                 }
                 // This overrides the still-checked Enable state that SetConditionParam copied from
                 // the screen.
-                cond_param_data.AveOnOff = 0;
+                cond_param_data.AveOnOff = ConditionParam.OFF;
                 msg_inst.SetOption(cond_param_data);
 
                 PacketDataControl receive_data1 = new PacketDataControl();

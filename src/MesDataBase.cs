@@ -553,10 +553,10 @@ namespace ObsaNo
         // 小数点以下が取れなければ returnして終了
         if (dec_data == 0)
         {
-            return (decimal)0;
+            return 0;
         }
         // 元の値に戻してreturn
-        return (dec_data / (decimal)(100));
+        return (dec_data / 100);
     }
 
     // float型データから小数点以下4桁で四捨五入したdecimal型に変換
@@ -589,10 +589,10 @@ namespace ObsaNo
         // 小数点以下が取れなければ returnして終了
         if (dec_data == 0)
         {
-            return (decimal)0;
+            return 0;
         }
         // 元の値に戻してreturn
-        return (dec_data / (decimal)(10000));
+        return (dec_data / 10000);
     }
 
     // float型データから10倍して小数点以下で切り捨てたint型に変換
