@@ -275,7 +275,7 @@ namespace ObsaNo
                         }
                         case COLOR_MODE.HVC:
                         {
-                            data.data1 = is_ave ? mes_data_ctrl_cr20.GetAveDataStr(MesDataBase.ColorModeToColorType[COLOR_MODE.HVC]) : mes_data_ctrl_cr20.GetMunsellData();
+                            data.data1 = is_ave ? mes_data_ctrl_cr20.GetMunsellAveData() : mes_data_ctrl_cr20.GetMunsellData();
                             data.data2 = is_ave ? mes_data_ctrl_cr20.GetAveDataStr(MesDataBase.COLOR_TYPE_CR20.HVC_V) : mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.HVC_V);
                             data.data3 = is_ave ? mes_data_ctrl_cr20.GetAveDataStr(MesDataBase.COLOR_TYPE_CR20.HVC_C) : mes_data_ctrl_cr20.GetAbsoDataStr(MesDataBase.COLOR_TYPE_CR20.HVC_C);
                             break;
