@@ -208,8 +208,12 @@ namespace ObsaNo
 			{
 				// After a timeout or error, whatever bytes arrived are drained so the next
 				// exchange starts from an empty input buffer; recvbuffer keeps the bytes read
-				// before the failure.
-				CommPort.DiscardInBuffer();
+				// before the failure. A port already closed or gone has nothing to drain.
+				try
+				{
+					CommPort.DiscardInBuffer();
+				}
+				catch{}
 				SerialPortErrMsg = e.Message;
 				return false;
 			}

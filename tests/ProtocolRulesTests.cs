@@ -1,5 +1,8 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using ObsaNo;
 using Xunit;
 
@@ -91,6 +94,27 @@ namespace ObsaNo.Tests
             p.GetReceiveFixData(Reply("DBSG", code, 0, 1, 1, new byte[0]));
             Assert.Equal(ok, p.ReturnCodeCheck());
             Assert.Equal(type, p.retValType);
+        }
+
+        [Fact]
+        public void AReadEndedByClosingThePortIsAFailedReceive()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "obsano-port-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + dir + "/app pty,raw,echo=0,link=" + dir + "/instrument") { UseShellExecute = false });
+            try
+            {
+                for (int i = 0; i < 100 && !File.Exists(dir + "/app"); i++) Thread.Sleep(50);
+                var port = SerialPortProcessor.GetInstance();
+                Assert.True(port.SetComPort(dir + "/app") && port.Open());
+                new Thread(() => { Thread.Sleep(500); port.Close(); }).Start();
+                Assert.False(port.Receive(new byte[4], 4));
+            }
+            finally
+            {
+                socat.Kill();
+                Directory.Delete(dir, true);
+            }
         }
 
         [Fact]
