@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -101,7 +100,7 @@ namespace ObsaNo.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "obsano-port-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            var socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + dir + "/app pty,raw,echo=0,link=" + dir + "/instrument") { UseShellExecute = false });
+            var socat = Session.Start("socat", "pty,raw,echo=0,link=" + dir + "/app pty,raw,echo=0,link=" + dir + "/instrument", false);
             try
             {
                 for (int i = 0; i < 100 && !File.Exists(dir + "/app"); i++) Thread.Sleep(50);

@@ -82,7 +82,7 @@ namespace ObsaNo.Tests
             Assert.True(ready.WaitOne(60000), "the main window did not open: " + string.Join(" / ", Messages));
         }
 
-        static Process Start(string file, string args, bool input)
+        internal static Process Start(string file, string args, bool input)
         {
             var info = new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardInput = input };
             return Process.Start(info);
